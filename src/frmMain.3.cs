@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
-using SER_DLL;
-using SerX3_DLL;
 using System.Data;
 using System.Management;
 

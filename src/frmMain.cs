@@ -355,5 +355,41 @@ namespace SeldeVel
 			// even when disposing is false.
 			base.Dispose( disposing );
 		}
+
+		#region 画面全体(ロード、選択、メニュー)
+		private void frmMain_Load(object sender, System.EventArgs e) {}
+		private void frmMain_Move(object sender, System.EventArgs e) {}
+		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e) {}
+		private void dgFunc_Navigate(object sender, System.Windows.Forms.NavigateEventArgs ne) {}
+		#endregion
+
+		#region 機能
+		private void btnNew_Click(object sender, System.EventArgs e) {}
+		private void btnBase_Click(object sender, System.EventArgs e) {}
+		private void btnDelete_Click(object sender, System.EventArgs e) {}
+		private void btnFP_Click(object sender, System.EventArgs e) {}
+		private void btnSet_Click(object sender, System.EventArgs e) {}
+		private void cmbDataFP_SelectedIndexChanged(object sender, System.EventArgs e) {}
+		private void btnCocomo_Click(object sender, System.EventArgs e) {}
+		#endregion
+
+		#region プロジェクト
+		private void btnProjBase_Click(object sender, System.EventArgs e) {}
+		private void btnMember_Click(object sender, System.EventArgs e) {}
+		private void btnOutput_Click(object sender, System.EventArgs e) {}
+		private void btnPurchase_Click(object sender, System.EventArgs e) {}
+		#endregion
+
+		#region 工程
+		private void btnSchedule_Click(object sender, System.EventArgs e) {}
+		private void btnEst_Click(object sender, System.EventArgs e) {}
+		#endregion
+
+		#region ツール
+		private void mnConfOpt_Click(object sender, System.EventArgs e) {}
+		private void mnToolWeb_Click(object sender, System.EventArgs e) {}
+		private void mnToolFLst_Click(object sender, System.EventArgs e) {}
+		private void mnToolCsv_Click(object sender, System.EventArgs e) {}
+		#endregion
 	}
 }

@@ -1,0 +1,41 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace SeldeVel {
+	/// <summary>
+	/// プロシジャとしてまとめた処理群(初期化とライセンス読込)
+	/// </summary>
+	public partial class CommCls {
+		public CommCls()
+		{
+			sqlCmd = new SqlCommand();
+			dvWork = new DataView();
+			cCrypt = new clsCrypt("SeldeVelEstPro");
+			initErrInfo();
+			initCurInfo();
+			p_connsql = "workstation id=$wstation$;packet size=4096;user id=$userid$;Password=$passwd$;data source=$server$;persist security info=False;initial catalog=$dbname$";
+			p_connwin = "workstation id=$wstation$;packet size=4096;integrated security=SSPI;data source=$server$;persist security info=True;initial catalog=$dbname$";
+			p_dmake = new DateTime(DEF_OPT_DMAKE_Y, DEF_OPT_DMAKE_M, DEF_OPT_DMAKE_D);
+			p_numMax = DEF_OPT_NUMMAX;
+			p_url = DEF_OPT_URL;
+			p_hsb = DEF_OPT_HSHAREBASE;
+		}
+		public void MsgBoxInfo(String strMsg)
+		{
+			MsgBoxInfo(strMsg, null);
+		}
+		//ライセンスの読込
+		bool ldLicense()
+		{
+			p_strErr = "ライセンスがありません。";
+			return false;
+		}
+		//起動日と起動回数の読込
+		void ldEtc()
+		{
+			p_startDate = DateTime.Today;
+			p_runTime = 0;
+		}
+	}
+}

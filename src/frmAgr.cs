@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace SeldeVel
+{
+	public class frmAgr : System.Windows.Forms.Form
+	{
+		public frmAgr()
+		{
+		}
+
+	}
+}
