@@ -31,6 +31,15 @@ namespace SeldeVel {
 			p_strErr = "ライセンスがありません。";
 			return false;
 		}
+		//多重起動チェックの解除
+		public void delLicExcl()
+		{
+		}
+		//オプション情報の読込
+		public bool ldOptInfo()
+		{
+			return true;
+		}
 		//起動日と起動回数の読込
 		void ldEtc()
 		{

@@ -361,6 +361,12 @@ namespace SeldeVel
 		private void frmMain_Move(object sender, System.EventArgs e) {}
 		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e) {}
 		private void dgFunc_Navigate(object sender, System.Windows.Forms.NavigateEventArgs ne) {}
+		//ツリーを作り直す
+		public void mkTree() {}
+		//プロジェクトと機能を選択する(funcIDがnullならプロジェクトのみ)
+		public void selProjFunc(string projID, string funcID) {}
+		//選択中の計数を再計算して表示する
+		public void dispFigures() {}
 		#endregion
 
 		#region 機能
