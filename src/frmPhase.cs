@@ -830,7 +830,7 @@ namespace SeldeVel
 				txtPhase.Text = r["CPHASE"].ToString();
 				dtpDateS.Value = (DateTime)r["DDATES"];
 				dtpDateE.Value = (DateTime)r["DDATEE"];
-				numRatio.Value = (decimal)CommCls.OtoL(r["NRATIO"]);
+				numRatio.Value = CommCls.ToDecimal(r["NRATIO"]);
 				ckRatio.Checked = CommCls.CtoB(r["CRATIO"]);
 			}
 			catch(Exception e)
@@ -846,13 +846,13 @@ namespace SeldeVel
 		/// 工数比率の合計値計
 		/// </summary>
 		/// <returns>工数比率</returns>
-		private double calcRatioAll()
+		private decimal calcRatioAll()
 		{
 			int i;
-			double sum=0;
+			decimal sum=0;
 			for(i=0; i<dvPhase.Count; i++)
 			{
-				sum += CommCls.ToDouble(dvPhase[i]["NRATIO"]);
+				sum += CommCls.ToDecimal(dvPhase[i]["NRATIO"]);
 			}
 			return sum;
 		}
@@ -861,7 +861,7 @@ namespace SeldeVel
 		/// </summary>
 		private void printRatioAll()
 		{
-			double rr = calcRatioAll();
+			decimal rr = calcRatioAll();
 			lblRatioAll.Text = rr.ToString("##0.0");
 		}
 		/// <summary>
@@ -872,9 +872,8 @@ namespace SeldeVel
 		{
 			bool res=false;
 			string msg="";
-			// The accessible value is the combo's displayed text, so an empty text means nothing
-			// is selected.
-			if(cmbPhase.AccessibilityObject.Value.Length>0)
+			// An empty combo text means nothing is selected.
+			if(cmbPhase.Text.Length>0)
 			{
 				if(txtPhase.Text.Length>0)
 				{
@@ -1240,7 +1239,7 @@ namespace SeldeVel
 					if(cmbPhase.SelectedIndex>=0)
 					{
 						txtPhase.Text = cmbPhase.Text;
-						numRatio.Value = (decimal)CommCls.OtoL(
+						numRatio.Value = CommCls.ToDecimal(
 							dvMPhase[cmbPhase.SelectedIndex]["NRATIO"]);
 						ckRatio.Checked = CommCls.CtoB(
 							dvMPhase[cmbPhase.SelectedIndex]["CRATIO"]);
@@ -1333,7 +1332,7 @@ namespace SeldeVel
 
 			// Closing is cancelled while the summed effort shares exceed 100; a total of exactly
 			// 100.0 is allowed, and shares left null add nothing to the sum.
-			if(calcRatioAll()>100.0)
+			if(calcRatioAll()>100)
 			{
 				cCom.MsgBoxErr("工程比率計が100%を超えています。", null);
 				e.Cancel=true;

@@ -232,9 +232,8 @@ using System.Data.SqlClient;
             for (i = 0; i < p_dtPhaseEst.Rows.Count; i++)
             {
                 DataRow dr = p_dtPhaseEst.Rows[i];
-                // Share as a percentage, e.g. 120 hours of 800 gives 15.0. When the total is zero
-                // the floating-point division yields NaN or infinity rather than throwing.
-                dr["NRATIO2"] = CommCls.ToDouble(dr["NHOUR"]) * 100.0 / totalHour;
+                // Share as a percentage, e.g. 120 hours of 800 gives 15.0; 0 while no hours exist.
+                dr["NRATIO2"] = totalHour == 0 ? 0 : CommCls.ToDouble(dr["NHOUR"]) * 100.0 / totalHour;
             }
             dgPhaseEst.DataSource = p_dtPhaseEst;
         }
