@@ -387,8 +387,28 @@ namespace SeldeVel
 		#endregion
 
 		#region 工程
-		private void btnSchedule_Click(object sender, System.EventArgs e) {}
-		private void btnEst_Click(object sender, System.EventArgs e) {}
+		private void btnSchedule_Click(object sender, System.EventArgs e)
+		{
+			using(frmPhase frm = new frmPhase(cCom))
+			{
+				frm.daPhase = daPhase;
+				frm.daMilestone = daMilestone;
+				frm.daOutput = daOutput;
+				frm.ShowDialog();
+			}
+			cCom.DaUpdate(daPrjHst, "TPROJHST");
+			dispFigures();
+		}
+		private void btnEst_Click(object sender, System.EventArgs e)
+		{
+			using(frmCharge frm = new frmCharge(cCom))
+			{
+				if(frm.ShowDialog() == DialogResult.OK && cCom.DaUpdate(daCharge, "TCHARGE"))
+				{
+					dispFigures();
+				}
+			}
+		}
 		#endregion
 
 		#region ツール
