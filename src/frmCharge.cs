@@ -62,7 +62,6 @@ namespace SeldeVel
 			this.dgHour.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
 			this.dgHour.CaptionText = "工程別メンバ工数(H)";
 			this.dgHour.DataMember = "";
-			this.dgHour.DataSource = this.dvHour;
 			this.dgHour.Location = new System.Drawing.Point(4, 4);
 			this.dgHour.Name = "dgHour";
 			this.dgHour.Size = new System.Drawing.Size(464, 228);
@@ -166,6 +165,7 @@ namespace SeldeVel
 				dt.Rows.Add(r);
 			}
 			dvHour.Table = dt;
+			dgHour.DataSource = dvHour;
 			cCom.setGridView(dgHour);
 			cCom.addFrmTitle(this, true);
 		}
