@@ -1,0 +1,34 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace SeldeVel.Tests
+{
+	// The test database: db/setup.sh on 127.0.0.1 and port EST_PORT (3306 when unset).
+	static class TestDb
+	{
+		public static readonly string Port = Environment.GetEnvironmentVariable("EST_PORT") ?? "3306";
+		public static readonly string Server = "127.0.0.1," + Port;
+		public static readonly string Root = FindRoot();
+
+		static string FindRoot()
+		{
+			var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!File.Exists(Path.Combine(d.FullName, "SeldeVel.csproj")))
+				d = d.Parent;
+			return d.FullName;
+		}
+
+		// Starts the server when it is down and reloads estdb.
+		public static void Reset()
+		{
+			var si = new ProcessStartInfo("bash", "db/setup.sh --reset") { WorkingDirectory = Root, UseShellExecute = false };
+			si.EnvironmentVariables["EST_PORT"] = Port;
+			using (var p = Process.Start(si)) {
+				p.WaitForExit();
+				if (p.ExitCode != 0)
+					throw new Exception("db/setup.sh --reset failed (" + p.ExitCode + ")");
+			}
+		}
+	}
+}
