@@ -151,6 +151,7 @@ namespace System.Data.SqlClient
 			var p = new MySqlParameter { ParameterName = ParameterName, Value = Value,
 				Direction = Direction, IsNullable = IsNullable, Precision = Precision, Scale = Scale, Size = Size,
 				SourceColumn = SourceColumn, SourceVersion = SourceVersion };
+			if (Size > 0 && Value is string s && s.Length > Size) p.Value = s.Substring(0, Size); // SqlClient sends at most Size characters
 			switch (type) {
 			case SqlDbType.Int: p.MySqlDbType = MySqlDbType.Int32; break;
 			case SqlDbType.VarChar: p.MySqlDbType = MySqlDbType.VarChar; break;
