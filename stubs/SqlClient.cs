@@ -117,7 +117,6 @@ namespace System.Data.SqlClient
 		internal SqlDataReader(MySqlDataReader r) { this.r = r; }
 		public bool Read() => SqlException.Run(() => r.Read());
 		public object this[string name] => r[name];
-		public object this[int i] => r[i];
 		public bool IsClosed => r.IsClosed;
 		public void Close() => r.Close();
 		public void Dispose() => r.Dispose();
