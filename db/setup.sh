@@ -25,7 +25,7 @@ if ! answers; then
 		mariadb-install-db --no-defaults --user=root --datadir="$DIR" --skip-test-db >"$DIR.install.log" 2>&1
 	fi
 	setsid mariadbd --no-defaults --user=root --datadir="$DIR" --port="$PORT" --bind-address=127.0.0.1 \
-		--socket="$SOCK" --pid-file="$DIR/mysqld.pid" --log-error="$DIR/error.log" --skip-name-resolve \
+		--socket="$SOCK" --pid-file="$DIR/mysqld.pid" --log-error="$DIR/error.log" \
 		--character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
 		--innodb-buffer-pool-size=32M --innodb-flush-log-at-trx-commit=0 </dev/null >/dev/null 2>&1 &
 	for i in $(seq 1 60); do
