@@ -1,5 +1,6 @@
 -- スタンドイン: 姉妹 Web アプリケーションでの登録 (グループ・ユーザ・顧客・プロジェクト) の代わり。
 -- 本来は Web アプリケーションが登録するデータを、試用のために SQL で直接登録する。
+-- 数字が出るように、サンプルプロジェクトに機能と FP の行も入れておく。
 
 INSERT INTO MGRP (CGRPID, CPARID, CGRPNAME, NSORT) VALUES
 ('G01', NULL, '本社', 1),
@@ -42,17 +43,3 @@ INSERT INTO TFP (CPROJID, NFUNCID, NADD, CVALID, CTITLE, NKIND, NCOMPLEX) VALUES
 ('P0001', 3, 1, '0', '在庫ファイル', 2, 1),
 ('P0001', 3, 2, '0', '在庫照会', 5, 2),
 ('P0001', 4, 1, '0', '帳票ファイル', 1, 2);
-
-INSERT INTO TMEMBER (CPROJID, CUSERID, NSORT, NJOBTYPE, NFIXCOST, NHOURCOST, NOCCU, NINDIRECT) VALUES
-('P0001', 'sato', 1, 2, 0, 5000, 160, 16),
-('P0001', 'suzuki', 2, 3, 0, 4000, 160, 8);
-
-INSERT INTO TPHASE (CPROJID, NPHASE, NPROCID, NPHASEID, CPHASE, NRATIO, CRATIO, DDATES, DDATEE) VALUES
-('P0001', 1, 1, 2, '基本設計', 40, '0', '2026-04-01', '2026-04-30'),
-('P0001', 2, 1, 4, '製造・単体テスト', 60, '0', '2026-05-01', '2026-06-30');
-
-INSERT INTO TCHARGE (CPROJID, NFUNCID, NPHASE, CUSERID, NSORT, NHOUR) VALUES
-('P0001', 2, 1, 'sato', 1, 24),
-('P0001', 2, 2, 'sato', 1, 16),
-('P0001', 2, 2, 'suzuki', 2, 60),
-('P0001', 3, 2, 'suzuki', 2, 40);
