@@ -1,4 +1,5 @@
--- スタンドイン: 姉妹 Web アプリケーションでの登録 (グループ・ユーザ・顧客・プロジェクト) の代わり。
+-- Stand-in for the companion web application's registrations (groups, users with their accounts, customers, a project).
+-- スタンドイン: 連携する Web アプリケーションでの登録 (グループ・ユーザ・顧客・プロジェクト) の代わり。
 -- 本来は Web アプリケーションが登録するデータを、試用のために SQL で直接登録する。
 -- 数字が出るように、サンプルプロジェクトに機能と FP の行も入れておく。
 
