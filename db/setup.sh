@@ -8,11 +8,12 @@ PORT=${EST_PORT:-3306}
 DIR=/tmp/estdb-$PORT
 SOCK=$DIR/mysqld.sock
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
+ME=$(id -un)
 
 answers() { (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null; }
 sql() {
 	if [ -S "$SOCK" ]; then
-		mariadb --no-defaults --default-character-set=utf8mb4 --socket="$SOCK" -uroot "$@"
+		mariadb --no-defaults --default-character-set=utf8mb4 --socket="$SOCK" -u"$ME" "$@"
 	else
 		mariadb --default-character-set=utf8mb4 -uroot "$@"
 	fi
@@ -22,9 +23,9 @@ if ! answers; then
 	if [ ! -d "$DIR/mysql" ]; then
 		rm -rf "$DIR"
 		mkdir -p "$DIR"
-		mariadb-install-db --no-defaults --user=root --datadir="$DIR" --skip-test-db >"$DIR.install.log" 2>&1
+		mariadb-install-db --no-defaults --user="$ME" --datadir="$DIR" --skip-test-db >"$DIR.install.log" 2>&1
 	fi
-	setsid mariadbd --no-defaults --user=root --datadir="$DIR" --port="$PORT" --bind-address=127.0.0.1 \
+	setsid mariadbd --no-defaults --user="$ME" --datadir="$DIR" --port="$PORT" --bind-address=127.0.0.1 \
 		--socket="$SOCK" --pid-file="$DIR/mysqld.pid" --log-error="$DIR/error.log" \
 		--character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
 		--innodb-buffer-pool-size=32M --innodb-flush-log-at-trx-commit=0 </dev/null >/dev/null 2>&1 &
