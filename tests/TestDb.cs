@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SeldeVel.Tests
 {
 	// The test database: db/setup.sh on 127.0.0.1 and port EST_PORT (3306 when unset).
