@@ -1,6 +1,10 @@
 using System;
+using System.IO;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
+using System.Xml.XPath;
+using Microsoft.Win32;
 
 namespace SeldeVel {
 	/// <summary>
@@ -20,20 +24,70 @@ namespace SeldeVel {
 			p_numMax = DEF_OPT_NUMMAX;
 			p_url = DEF_OPT_URL;
 			p_hsb = DEF_OPT_HSHAREBASE;
+			p_lic_username = "";
 		}
 		public void MsgBoxInfo(String strMsg)
 		{
 			MsgBoxInfo(strMsg, null);
 		}
-		//ライセンスの読込
+		const int LIC_PROGID = 1;
+		const string LIC_FILE = "SeldeVel.lic";
+		//ライセンスの読込(プログラムと同じフォルダの暗号化XML)
 		bool ldLicense()
 		{
-			p_strErr = "ライセンスがありません。";
-			return false;
+			string fpath = Path.Combine(getCurPath(), LIC_FILE);
+			if(!File.Exists(fpath)) {
+				p_strErr = "ライセンスファイル(" + LIC_FILE + ")が見つかりません。";
+				return false;
+			}
+			try {
+				XPathNavigator nav = new XPathDocument(new StringReader(cCrypt.DesDecode(readBin(fpath)))).CreateNavigator();
+				p_lic_id = ToInt(nav.SelectSingleNode("/license/id").Value);
+				p_lic_username = nav.SelectSingleNode("/license/username").Value;
+				p_lic_company = nav.SelectSingleNode("/license/company").Value;
+				p_lic_lvl = ToInt(nav.SelectSingleNode("/license/level").Value);
+				p_lic_flg = ToInt(nav.SelectSingleNode("/license/flag").Value);
+				p_lic_limit = DateTime.ParseExact(nav.SelectSingleNode("/license/limit").Value, "yyyy/M/d", CultureInfo.InvariantCulture);
+				p_lic_span = TimeSpan.FromDays(ToInt(nav.SelectSingleNode("/license/span").Value));
+				p_lic_time = ToInt(nav.SelectSingleNode("/license/time").Value);
+				p_lic_num01 = ToInt(nav.SelectSingleNode("/license/func").Value);
+				if(String.Compare(nav.SelectSingleNode("/license/key").Value,
+					mkLicKey(LIC_PROGID, p_lic_id, p_lic_username, p_lic_company), true) != 0) {
+					p_strErr = "ライセンスキーが正しくありません。";
+					return false;
+				}
+			}
+			catch(Exception ex) {
+				p_strSysErr = ex.Message;
+				p_strErr = "ライセンスファイルを読み込めません。\r\n" + ex.Message;
+				return false;
+			}
+			return true;
 		}
 		//多重起動チェックの解除
 		public void delLicExcl()
 		{
+			if(!p_lic_excl) {
+				return;
+			}
+			SqlCommand cmd = new SqlCommand("delete from SEXCL where NLICID = @NLICID", p_conn);
+			cmd.Parameters.AddWithValue("@NLICID", p_lic_id);
+			bool bOpen = p_conn.State == ConnectionState.Open;
+			try {
+				if(!bOpen) {
+					p_conn.Open();
+				}
+				cmd.ExecuteNonQuery();
+				p_lic_excl = false;
+			}
+			catch(SqlException ex) {
+				p_strSysErr = ex.Message;
+			}
+			finally {
+				if(!bOpen) {
+					p_conn.Close();
+				}
+			}
 		}
 		//オプション情報の読込
 		public bool ldOptInfo()
@@ -45,6 +99,25 @@ namespace SeldeVel {
 		{
 			p_startDate = DateTime.Today;
 			p_runTime = 0;
+			try {
+				RegistryKey reg = Registry.LocalMachine.OpenSubKey(REG_ROOT + REG_ETC);
+				if(reg != null) {
+					try {
+						byte[] bs1 = (byte[])reg.GetValue(REG_ETC_STARTDATE);
+						byte[] bs2 = (byte[])reg.GetValue(REG_ETC_RUNTIME);
+						if(bs1 != null && bs2 != null) {
+							p_startDate = DateTime.ParseExact(cCrypt.DesDecode(bs1), "yyyy/M/d", CultureInfo.InvariantCulture);
+							p_runTime = ToInt(cCrypt.DesDecode(bs2));
+						}
+					}
+					finally {
+						reg.Close();
+					}
+				}
+			}
+			catch(Exception ex) {
+				p_strSysErr = ex.Message;
+			}
 		}
 	}
 }

@@ -2748,6 +2748,9 @@ namespace SeldeVel {
 			get {
 				return p_fuser;
 			}
+			set {
+				p_fuser = value;
+			}
 		}
 		//データベース処理中の直前エラー
 		public int intErr {
