@@ -53,6 +53,7 @@ namespace SeldeVel
 			this.txtAgr.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.txtAgr.Size = new System.Drawing.Size(436, 232);
 			this.txtAgr.TabIndex = 0;
+			this.txtAgr.TabStop = false;
 			this.txtAgr.Text = "ソフトウェア使用許諾契約書\r\n\r\n"
 				+ "本ソフトウェアをご使用になる前に、以下の条件をよくお読みください。\r\n\r\n"
 				+ "1.本ソフトウェアの著作権は開発元に帰属します。\r\n"
