@@ -367,6 +367,17 @@ namespace SeldeVel
 		public void selProjFunc(string projID, string funcID) {}
 		//選択中の計数を再計算して表示する
 		public void dispFigures() {}
+		private void tvProj_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {}
+		private void sbMain_PanelClick(object sender, System.Windows.Forms.StatusBarPanelClickEventArgs e) {}
+		private void tbMain_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e) {}
+		private void frmMain_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {}
+		private void mnFileRelogin_Click(object sender, System.EventArgs e) {}
+		private void mnFileReload_Click(object sender, System.EventArgs e) {}
+		private void mnFileRec_Click(object sender, System.EventArgs e) {}
+		private void mnFileClose_Click(object sender, System.EventArgs e) {}
+		private void mnHelpCont_Click(object sender, System.EventArgs e) {}
+		private void mnHelpVer_Click(object sender, System.EventArgs e) {}
+		private void mnHelpHP_Click(object sender, System.EventArgs e) {}
 		#endregion
 
 		#region 機能
