@@ -1238,6 +1238,15 @@ namespace SeldeVel {
 				case "TCOCOMO":
 					v = "VCOCOMO";
 					break;
+				case "TFUNCTION":
+					v = "VFUNCLST";
+					break;
+				case "TCHARGE":
+					v = "VCHARGE";
+					break;
+				case "TFP":
+					v = "VFP";
+					break;
 				default:
 					v = tblName;
 					break;
@@ -2243,7 +2252,7 @@ namespace SeldeVel {
 			}
 			if(IsA(cflg, CAL_CCM)) {
 				if(BandB(p_b_funcSum,p_b_ccmsumloc)) {
-					dCCMHour = calcCcmHour(p_funcID, lLocSum);
+					dCCMHour = calcCcmHour(funcID_0, lLocSum);
 					if(lLocSum < 2000 && lLocSum != 0) {
 						//警告フラグを立てる
 						p_ccmWarn = 2;
@@ -2340,7 +2349,7 @@ namespace SeldeVel {
 		//FPを金額に
 		//	dFp			: Fp値
 		//	nprikind	: prikind
-		private double calcFpPri(double dFp, int nprikind)
+		public double calcFpPri(double dFp, int nprikind)
 		{
 			double fppri = 0;
 			string strWhere;

@@ -357,27 +357,346 @@ namespace SeldeVel
 		}
 
 		#region 画面全体(ロード、選択、メニュー)
-		private void frmMain_Load(object sender, System.EventArgs e) {}
-		private void frmMain_Move(object sender, System.EventArgs e) {}
-		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e) {}
-		private void dgFunc_Navigate(object sender, System.Windows.Forms.NavigateEventArgs ne) {}
+		private void frmMain_Load(object sender, System.EventArgs e)
+		{
+			sqlConn.ConnectionString = cCom.connstr;
+			if(!cCom.chkLicExcl(sqlConn)) {
+				Close();
+				return;
+			}
+			cCom.dsEst = dsEst1;
+			cCom.dsXml = dsXml1;
+			cCom.daFunc = daFunc;
+			cCom.daCocomo = daCocomo;
+			cCom.daFuncCocomo = daFuncCocomo;
+			cCom.daFuncFpAdj = daFuncFpAdj;
+			cCom.daOtherItem = daOtherItem;
+			cCom.ldOptInfo();
+			//グリッドの表示形式
+			dsXml1.ReadXml(cCom.getCurPath() + @"\GridConf.xml");
+			int i = dvGridView.Find(cCom.gvID);
+			if(i >= 0) {
+				cCom.gvRow = dvGridView[i];
+			}
+			cCom.setGridView(dgFunc);
+			cCom.setGridView(dgCharge);
+			ldData();
+			cm = (CurrencyManager)BindingContext[dvFunc];
+			cm.CurrentChanged += new System.EventHandler(cm_CurrentChanged);
+			cCom.MoveForm(this, 1);
+			cCom.ldCur();
+			selProjFunc(cCom.startProjID, cCom.startFuncID);
+		}
+		//全データを読み込み、ツリーを作り直す
+		private void ldData()
+		{
+			g_bClearing = true;
+			tvProj.Nodes.Clear();
+			dsEst1.Clear();
+			g_bClearing = false;
+			daMConf.Fill(dsEst1);
+			cCom.getDbConf();
+			SqlDataAdapter[] das = {daDiv, daLang, daCust, daGrp, daUser, daMPhase, daMMilestone, daMOutput,
+				daMPurchase, daMPriBase, daMProcess, daMCocomo, daFpMatrix, daLngHour};
+			foreach(SqlDataAdapter da in das) {
+				da.Fill(dsEst1);
+			}
+			das = new SqlDataAdapter[] {daProj, daFunc, daCharge, daFP, daFpAdj, daCocomo, daMemb, daOutput, daPhase,
+				daMilestone, daPurchase, daOtherItem, daPrjHst, daPhaseHour, daFuncCocomo, daFuncFpAdj};
+			string[] tbls = {"TPROJECT", "TFUNCTION", "TCHARGE", "TFP", "TFPADJ", "TCOCOMO", "TMEMBER", "TOUTPUT", "TPHASE",
+				"TMILESTONE", "TPURCHASE", "TOTHERITEM", "TPROJHST", "VPHASEHOUR", "VFUNCCOCOMO", "VFUNCFPADJ"};
+			for(int i = 0; i < das.Length; i++) {
+				cCom.loadOneTable(das[i], tbls[i], cCom.projs);
+			}
+			dvProj.Table = dsEst1.Tables["TPROJECT"];
+			dvProj.Sort = "CPROJID";
+			spServer.Text = cCom.svname;
+			spUser.Text = cCom.username;
+			dispFuncSum();
+			mkTree();
+		}
+		private void frmMain_Move(object sender, System.EventArgs e)
+		{
+			cCom.setPoint(this);
+		}
+		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			cCom.svPoint();
+			cCom.projID = CommCls.ToStr(cCom.projID);
+			cCom.funcID = CommCls.ToStr(cCom.funcID);
+			cCom.svCur();
+			cCom.svFuncSum();
+			cCom.delLicExcl();
+			if(FrmFunctv != null) {
+				FrmFunctv.Dispose();
+			}
+		}
+		private void dgFunc_Navigate(object sender, System.Windows.Forms.NavigateEventArgs ne)
+		{
+			dgFunc.SetDataBinding(dvFunc, "");
+		}
 		//ツリーを作り直す
-		public void mkTree() {}
+		public void mkTree()
+		{
+			g_btvstart = true;
+			tvProj.BeginUpdate();
+			tvProj.Nodes.Clear();
+			DataView dv = new DataView(dsEst1.TFUNCTION, "", "NSORT,NFUNCID", DataViewRowState.CurrentRows);
+			for(int i = 0; i < dvProj.Count; i++) {
+				string pid = dvProj[i]["CPROJID"].ToString();
+				TreeNode nd = tvProj.Nodes.Add(pid + " " + dvProj[i]["CPROJNAME"]);
+				nd.Tag = pid;
+				dv.RowFilter = "CPROJID = '" + pid.Replace("'", "''") + "'";
+				addFuncNodes(nd, dv, "");
+			}
+			tvProj.EndUpdate();
+			g_btvstart = false;
+		}
+		//親機能の下に子機能のノードを加える
+		private void addFuncNodes(TreeNode nd, DataView dv, string pfid)
+		{
+			for(int i = 0; i < dv.Count; i++) {
+				if(dv[i]["NPFUNCID"].ToString() == pfid) {
+					TreeNode cnd = nd.Nodes.Add(dv[i]["CSFUNC"].ToString());
+					cnd.Tag = dv[i]["NFUNCID"].ToString();
+					addFuncNodes(cnd, dv, (string)cnd.Tag);
+				}
+			}
+		}
+		//ノードを探す
+		private TreeNode fndNode(TreeNodeCollection nds, string tag, bool bdeep)
+		{
+			foreach(TreeNode nd in nds) {
+				TreeNode r = (string)nd.Tag == tag ? nd : (bdeep ? fndNode(nd.Nodes, tag, true) : null);
+				if(r != null) {
+					return r;
+				}
+			}
+			return null;
+		}
 		//プロジェクトと機能を選択する(funcIDがnullならプロジェクトのみ)
-		public void selProjFunc(string projID, string funcID) {}
+		public void selProjFunc(string projID, string funcID)
+		{
+			TreeNode nd = fndNode(tvProj.Nodes, projID, false);
+			if(nd != null && !CommCls.IsNull(funcID) && funcID.Length > 0) {
+				nd = fndNode(nd.Nodes, funcID, true) ?? nd;
+			}
+			g_btvstart = true;
+			tvProj.SelectedNode = nd;
+			g_btvstart = false;
+			setCur(nd);
+		}
+		private void tvProj_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		{
+			if(!g_btvstart && !g_bClearing) {
+				setCur(e.Node);
+			}
+		}
+		private void cm_CurrentChanged(object sender, System.EventArgs e)
+		{
+			if(!g_btvstart && cm.Position >= 0) {
+				selProjFunc(cCom.projID, ((DataRowView)cm.Current)["NFUNCID"].ToString());
+			}
+		}
+		//ノードの示すプロジェクトと機能を選択中とする
+		private void setCur(TreeNode nd)
+		{
+			TreeNode pnd = nd;
+			while(pnd != null && pnd.Parent != null) {
+				pnd = pnd.Parent;
+			}
+			cCom.initCurInfo();
+			cCom.projRow = cCom.funcRow = null;
+			cCom.childfuncIDs = "";
+			if(pnd != null) {
+				cCom.projID = (string)pnd.Tag;
+				cCom.projRow = dvProj[dvProj.Find(cCom.projID)];
+				cCom.projName = cCom.projRow["CPROJNAME"].ToString();
+				cCom.projFullName = cCom.projID + " " + cCom.projName;
+				cCom.projGrp = cCom.projRow["CGRPID"].ToString();
+			}
+			if(nd != pnd) {
+				cCom.funcID = (string)nd.Tag;
+				dvFuncTmp.RowFilter = "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
+				cCom.funcRow = dvFuncTmp[dvFuncTmp.Find(cCom.funcID)];
+				cCom.funcName = cCom.funcRow["CSFUNC"].ToString();
+				cCom.funcFullName = cCom.getFullFuncName(cCom.projID, cCom.funcID);
+				cCom.parentfuncID = cCom.funcRow["NPFUNCID"].ToString();
+				foreach(TreeNode cnd in nd.Nodes) {
+					cCom.childfuncIDs += (cCom.childfuncIDs.Length > 0 ? "," : "") + cnd.Tag;
+				}
+			}
+			dispProj();
+			dispFigures();
+		}
+		//プロジェクト情報の表示
+		private void dispProj()
+		{
+			g_btvstart = true;
+			DataRowView r = cCom.projRow;
+			lblProjName.Text = r == null ? "【未選択】" : cCom.projName;
+			lblProjID.Text = cCom.projID;
+			lblMainGrpID.Text = r == null ? "" : r["CGRPID"].ToString();
+			lblMainGrpName.Text = cCom.rdOneClmStr("VGRP", "CGRPNAME", "CGRPID = '" + lblMainGrpID.Text.Replace("'", "''") + "'");
+			lblCustEstID.Text = r == null ? "" : r["CCUSTID"].ToString();
+			lblCustEstName.Text = cCom.rdOneClmStr("MCUSTOMER", "CCUSTNAME", "CCUSTID = '" + lblCustEstID.Text.Replace("'", "''") + "'");
+			lblCustEndID.Text = r == null ? "" : r["CECUSTID"].ToString();
+			lblCustEndName.Text = cCom.rdOneClmStr("MCUSTOMER", "CCUSTNAME", "CCUSTID = '" + lblCustEndID.Text.Replace("'", "''") + "'");
+			lblTotalLOC.Text = r == null ? "0" : (cCom.calcTotalLoc(cCom.projID) / 1000).ToString("#,##0.0");
+			lblPrice.Text = r == null ? "0" : CommCls.ToDouble(r["NPRICE"]).ToString("#,##0");
+			cmbDataFP.SelectedIndex = r == null ? -1 : cCom.datafp;
+			dvFunc.RowFilter = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
+			for(int i = 0; i < dvFunc.Count; i++) {
+				if(dvFunc[i]["NFUNCID"].ToString() == cCom.funcID) {
+					cm.Position = i;
+				}
+			}
+			g_btvstart = false;
+		}
 		//選択中の計数を再計算して表示する
-		public void dispFigures() {}
-		private void tvProj_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e) {}
-		private void sbMain_PanelClick(object sender, System.Windows.Forms.StatusBarPanelClickEventArgs e) {}
-		private void tbMain_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e) {}
-		private void frmMain_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {}
-		private void mnFileRelogin_Click(object sender, System.EventArgs e) {}
-		private void mnFileReload_Click(object sender, System.EventArgs e) {}
-		private void mnFileRec_Click(object sender, System.EventArgs e) {}
-		private void mnFileClose_Click(object sender, System.EventArgs e) {}
-		private void mnHelpCont_Click(object sender, System.EventArgs e) {}
-		private void mnHelpVer_Click(object sender, System.EventArgs e) {}
-		private void mnHelpHP_Click(object sender, System.EventArgs e) {}
+		public void dispFigures()
+		{
+			DataRowView f = cCom.funcRow;
+			lblFuncName.Text = f == null ? "【未選択】" : cCom.funcFullName;
+			txtOutline.Text = f == null ? "" : f["CLFUNC"].ToString();
+			DataView dv = new DataView(dsEst1.TFUNCTION);
+			dv.RowFilter = "CPROJID = '" + CommCls.ToStr(cCom.projID).Replace("'", "''") + "'";
+			if(f == null) {
+				dv.RowFilter += " AND CVALID = '0'";
+			}
+			else {
+				dv.RowFilter += " AND NFUNCID IN (" + (cCom.funcSum ? subFuncIDs(cCom.funcID) : cCom.funcID) + ")";
+			}
+			cCom.calcTotals(dv, CommCls.CAL_FUNC);
+			lblUFP.Text = cCom.UFP.ToString("#,##0");
+			lblFP.Text = cCom.FP.ToString("#,##0.00");
+			lblLOC.Text = cCom.LOC.ToString("#,##0");
+			lblHour.Text = cCom.LNG < 0 ? "-" : cCom.LNG.ToString("#,##0");
+			lblCcm.Text = cCom.CCM.ToString("#,##0");
+			//メンバ毎の工数
+			string ids = cCom.mkDvToCnm(dv, "NFUNCID");
+			string strSql = sqlSelectCommand20.CommandText;
+			sqlSelectCommand20.CommandText = strSql.Replace(" GROUP BY", " WHERE CPROJID = @CPROJID AND NFUNCID IN (" + (ids.Length > 0 ? ids : "NULL") + ") GROUP BY");
+			sqlSelectCommand20.Parameters.AddWithValue("@CPROJID", CommCls.ToStr(cCom.projID));
+			dsEst1.VCHARGESUM.Clear();
+			daVChargeSum.Fill(dsEst1);
+			sqlSelectCommand20.CommandText = strSql;
+			sqlSelectCommand20.Parameters.Clear();
+			lblManHour.Text = CommCls.ToDouble(dsEst1.VCHARGESUM.Compute("sum(NHOURSUMM)", "")).ToString("#,##0");
+			lblDemand.Text = CommCls.ToDouble(dsEst1.VCHARGESUM.Compute("sum(NPRICESUMM)", "")).ToString("#,##0");
+			dv.Dispose();
+		}
+		//機能とその下の全機能のＩＤ
+		private string subFuncIDs(string fid)
+		{
+			string s = fid;
+			DataRow[] rs = dsEst1.TFUNCTION.Select("CPROJID = '" + cCom.projID.Replace("'", "''") + "' AND NPFUNCID = " + fid);
+			foreach(DataRow r in rs) {
+				s += "," + subFuncIDs(r["NFUNCID"].ToString());
+			}
+			return s;
+		}
+		//集計方法の表示
+		private void dispFuncSum()
+		{
+			spFuncSum.Text = cCom.funcSum ? "機能集計" : "単体";
+			spFuncSum.Icon = cCom.funcSum ? Ico_Func_Sum : Ico_Func_Single;
+		}
+		private void sbMain_PanelClick(object sender, System.Windows.Forms.StatusBarPanelClickEventArgs e)
+		{
+			if(e.StatusBarPanel == spFuncSum) {
+				cCom.RotatFuncSum();
+				cCom.svFuncSum();
+				dispFuncSum();
+				dispFigures();
+			}
+		}
+		private void tbMain_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+		{
+			if(e.Button == tbtnReLogin) mnFileRelogin_Click(sender, e);
+			else if(e.Button == tbtnRec) mnFileRec_Click(sender, e);
+			else if(e.Button == tbtnOpt) mnConfOpt_Click(sender, e);
+			else if(e.Button == tbtnWeb) mnToolWeb_Click(sender, e);
+			else if(e.Button == tbtnCsv) mnToolCsv_Click(sender, e);
+			else if(e.Button == tbtnTree) mnToolFLst_Click(sender, e);
+			else if(e.Button == tbtnHlp) mnHelpCont_Click(sender, e);
+		}
+		private void frmMain_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyData == (Keys.Control | Keys.Shift | Keys.D)) {
+				using(frmDebugInfo frm = new frmDebugInfo(cCom)) {
+					frm.ShowDialog(this);
+				}
+			}
+		}
+		private void mnFileRelogin_Click(object sender, System.EventArgs e)
+		{
+			using(frmLogin frm = new frmLogin(cCom)) {
+				if(frm.ShowDialog(this) != DialogResult.OK) {
+					return;
+				}
+			}
+			cCom.delLicExcl();
+			sqlConn.ConnectionString = cCom.connstr;
+			if(!cCom.chkLicExcl(sqlConn)) {
+				Close();
+				return;
+			}
+			ldData();
+			selProjFunc(null, null);
+		}
+		private void mnFileReload_Click(object sender, System.EventArgs e)
+		{
+			string pid = cCom.projID, fid = cCom.funcID;
+			ldData();
+			selProjFunc(pid, fid);
+		}
+		//機能の合計を計算し直して記録する
+		private void mnFileRec_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.projRow == null) {
+				return;
+			}
+			DataView dv = new DataView(dsEst1.TFUNCTION);
+			dv.RowFilter = "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
+			DataView dvOne = new DataView(dsEst1.TFUNCTION);
+			for(int i = 0; i < dv.Count; i++) {
+				DataRowView r = dv[i];
+				string strWhere = dv.RowFilter + " AND NFUNCID = " + r["NFUNCID"];
+				dvOne.RowFilter = strWhere;
+				cCom.calcTotals(dvOne, CommCls.CAL_FP | CommCls.CAL_ON_DFP);
+				double pri = CommCls.ToDouble(dsEst1.Tables["TCHARGE"].Compute("sum(NPRICE)", strWhere));
+				if(cCom.pribasis == 2 || cCom.pribasis == 3) {
+					pri = cCom.calcFpPri(cCom.pribasis == 2 ? cCom.UFP : cCom.FP, cCom.priKind);
+				}
+				r["NHTOTAL"] = CommCls.ToInt(dsEst1.Tables["TCHARGE"].Compute("sum(NHOUR)", strWhere));
+				r["NDISCOUNT"] = CommCls.ToDouble(r["NDISCOUNT"]);
+				r["NTOTAL"] = pri;
+				r["NPRICE"] = pri - CommCls.ToDouble(r["NDISCOUNT"]);
+				r["NLOCSUM"] = CommCls.ToLong(dsEst1.TFUNCTION.Compute("sum(NLOC)", dv.RowFilter + " AND NFUNCID IN (" + subFuncIDs(r["NFUNCID"].ToString()) + ")"));
+			}
+			cCom.DaUpdate(daFunc, "TFUNCTION");
+			dispFigures();
+		}
+		private void mnFileClose_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+		private void mnHelpCont_Click(object sender, System.EventArgs e)
+		{
+			Help.ShowHelp(this, "SeldeVel.chm");
+		}
+		private void mnHelpVer_Click(object sender, System.EventArgs e)
+		{
+			string s = "ＳＥエストpro\r\n\r\nプログラム : " + Application.ProductVersion;
+			s += "\r\nデータベース : " + cCom.dbVerMajor + "." + cCom.dbVerMinor;
+			s += "\r\n使用許諾 : " + cCom.lic_username + " (" + cCom.lic_company + ")";
+			cCom.MsgBoxInfo(s, "バージョン情報");
+		}
+		private void mnHelpHP_Click(object sender, System.EventArgs e)
+		{
+			cCom.startIE("http://" + cCom.svname.Split(',')[0] + "/");
+		}
 		#endregion
 
 		#region 機能
