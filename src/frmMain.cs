@@ -567,7 +567,7 @@ namespace SeldeVel
 			else {
 				dv.RowFilter += " AND NFUNCID IN (" + (cCom.funcSum ? subFuncIDs(cCom.funcID) : cCom.funcID) + ")";
 			}
-			cCom.calcTotals(dv, CommCls.CAL_FUNC);
+			cCom.calcTotals(dv, cCom.projRow == null ? CommCls.CAL_FUNC & ~CommCls.CAL_ON_DFP : CommCls.CAL_FUNC);
 			lblUFP.Text = cCom.UFP.ToString("#,##0");
 			lblFP.Text = cCom.FP.ToString("#,##0.00");
 			lblLOC.Text = cCom.LOC.ToString("#,##0");
