@@ -546,6 +546,7 @@ namespace SeldeVel
 			lblPrice.Text = r == null ? "0" : CommCls.ToDouble(r["NPRICE"]).ToString("#,##0");
 			cmbDataFP.SelectedIndex = r == null ? -1 : cCom.datafp;
 			dvFunc.RowFilter = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
+			cm.Refresh();
 			for(int i = 0; i < dvFunc.Count; i++) {
 				if(dvFunc[i]["NFUNCID"].ToString() == cCom.funcID) {
 					cm.Position = i;
