@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -33,10 +32,7 @@ namespace SeldeVel.Tests
 		}
 		static object Sql(CommCls c, string sql)
 		{
-			using(var conn = new SqlConnection(c.connstr)) {
-				conn.Open();
-				return new SqlCommand(sql, conn).ExecuteScalar();
-			}
+			return c.RunScalar(sql);
 		}
 		static T Fld<T>(frmMain f, string name)
 		{
