@@ -728,7 +728,6 @@ namespace SeldeVel
 				frm.ShowDialog();
 			}
 			cCom.DaUpdate(daPrjHst, "TPROJHST");
-			dispFigures();
 		}
 		private void btnEst_Click(object sender, System.EventArgs e)
 		{
@@ -736,6 +735,7 @@ namespace SeldeVel
 			{
 				if(frm.ShowDialog() == DialogResult.OK && cCom.DaUpdate(daCharge, "TCHARGE"))
 				{
+					cCom.ReLoadTable(daCharge, "TCHARGE");
 					dispFigures();
 				}
 			}
