@@ -393,7 +393,6 @@ namespace SeldeVel
 			g_bClearing = true;
 			tvProj.Nodes.Clear();
 			dsEst1.Clear();
-			g_bClearing = false;
 			daMConf.Fill(dsEst1);
 			cCom.getDbConf();
 			SqlDataAdapter[] das = {daDiv, daLang, daCust, daGrp, daUser, daMPhase, daMMilestone, daMOutput,
@@ -414,6 +413,7 @@ namespace SeldeVel
 			spUser.Text = cCom.username;
 			dispFuncSum();
 			mkTree();
+			g_bClearing = false;
 		}
 		private void frmMain_Move(object sender, System.EventArgs e)
 		{
@@ -494,7 +494,7 @@ namespace SeldeVel
 		}
 		private void cm_CurrentChanged(object sender, System.EventArgs e)
 		{
-			if(!g_btvstart && cm.Position >= 0) {
+			if(!g_btvstart && !g_bClearing && cm.Position >= 0) {
 				selProjFunc(cCom.projID, ((DataRowView)cm.Current)["NFUNCID"].ToString());
 			}
 		}
@@ -689,7 +689,7 @@ namespace SeldeVel
 		}
 		private void mnHelpVer_Click(object sender, System.EventArgs e)
 		{
-			string s = "ＳＥエストpro\r\n\r\nプログラム : " + Application.ProductVersion;
+			string s = "ＳＥエストpro\r\n\r\nプログラム : " + GetType().Assembly.GetName().Version;
 			s += "\r\nデータベース : " + cCom.dbVerMajor + "." + cCom.dbVerMinor;
 			s += "\r\n使用許諾 : " + cCom.lic_username + " (" + cCom.lic_company + ")";
 			cCom.MsgBoxInfo(s, "バージョン情報");

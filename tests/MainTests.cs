@@ -19,7 +19,7 @@ namespace SeldeVel.Tests
 			Assert.True(new frmLogin(c).Login("admin", "admin", sv, "", false));
 			Sql(c, "DELETE FROM SEXCL; DELETE FROM TCHARGE WHERE CPROJID = 'P0001' AND NFUNCID > 90; DELETE FROM TFUNCTION WHERE CPROJID = 'P0001' AND NFUNCID > 90;"
 				+ " INSERT INTO TFUNCTION (CPROJID, NFUNCID, NSORT, CPPROJID, NPFUNCID, CVALID, NNUP, NIMP, NDIF, NRSK, NTRM, NLNG, CSFUNC, CLFUNC, NLOUFP, NLOC)"
-				+ " VALUES ('P0001', 91, 91, NULL, NULL, '0', 1, 2, 2, 2, 2, 1, '受注管理', '受注の全体', 50, 3000), ('P0001', 92, 92, 'P0001', 91, '0', 1, 2, 2, 2, 2, 1, '受注登録', '受注を登録する', 50, 1500);"
+				+ " VALUES ('P0001', 91, 91, NULL, NULL, '0', 1, 2, 2, 2, 2, 1, '試験管理', '受注の全体', 50, 3000), ('P0001', 92, 92, 'P0001', 91, '0', 1, 2, 2, 2, 2, 1, '試験登録', '受注を登録する', 50, 1500);"
 				+ " INSERT INTO TFP (CPROJID, NFUNCID, NADD, CVALID, CTITLE, NKIND, NCOMPLEX) VALUES ('P0001', 91, 1, '0', '受注', 3, 1), ('P0001', 92, 1, '0', '入力', 3, 2);"
 				+ " INSERT IGNORE INTO TMEMBER VALUES ('P0001', 'admin', 1, 1, 0, 3000, 100, 0);"
 				+ " INSERT INTO TCHARGE (CPROJID, NFUNCID, NPHASE, CUSERID, NSORT, NHOUR) VALUES ('P0001', 92, 1, 'admin', 1, 10)");
@@ -70,7 +70,7 @@ namespace SeldeVel.Tests
 			using(var f = Open(out c)) {
 				TreeNode pn = Fld<TreeView>(f, "tvProj").Nodes[0];
 				Assert.Equal("P0001 サンプルプロジェクト", pn.Text);
-				Assert.Equal("受注登録", Node(f, "受注管理").Nodes[0].Text);
+				Assert.Equal("試験登録", Node(f, "試験管理").Nodes[0].Text);
 				Assert.Equal(sv, Fld<StatusBarPanel>(f, "spServer").Text);
 				Assert.Equal(c.username, Fld<StatusBarPanel>(f, "spUser").Text);
 				f.Close();
@@ -82,11 +82,11 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			using(var f = Open(out c)) {
-				Fld<TreeView>(f, "tvProj").SelectedNode = Node(f, "受注管理").Nodes[0];
+				Fld<TreeView>(f, "tvProj").SelectedNode = Node(f, "試験管理").Nodes[0];
 				Assert.Equal("P0001", c.projID);
 				Assert.Equal("92", c.funcID);
 				Assert.Equal("91", c.parentfuncID);
-				Assert.Equal("受注登録", c.funcName);
+				Assert.Equal("試験登録", c.funcName);
 				Assert.Equal("G02", Txt(f, "lblMainGrpID"));
 				Assert.Equal(Fld<DataView>(f, "dvFunc").Count, CommCls.ToInt(Sql(c, "SELECT COUNT(*) FROM TFUNCTION WHERE CPROJID = 'P0001'")));
 				double kstep = CommCls.ToDouble(Sql(c, "SELECT SUM(NLOC) FROM TFUNCTION WHERE CPROJID = 'P0001' AND CVALID = '0'")) / 1000;
@@ -124,11 +124,11 @@ namespace SeldeVel.Tests
 			CommCls c;
 			using(var f = Open(out c)) {
 				f.selProjFunc("P0001", "92");
-				Sql(c, "UPDATE TFUNCTION SET CSFUNC = '受注入力' WHERE CPROJID = 'P0001' AND NFUNCID = 92");
+				Sql(c, "UPDATE TFUNCTION SET CSFUNC = '試験入力' WHERE CPROJID = 'P0001' AND NFUNCID = 92");
 				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				Assert.Equal("受注入力", Node(f, "受注管理").Nodes[0].Text);
+				Assert.Equal("試験入力", Node(f, "試験管理").Nodes[0].Text);
 				Assert.Equal("92", c.funcID);
-				Assert.Equal("受注管理 - 受注入力", Txt(f, "lblFuncName"));
+				Assert.Equal("試験管理 - 試験入力", Txt(f, "lblFuncName"));
 				f.Close();
 			}
 		}
@@ -188,7 +188,7 @@ namespace SeldeVel.Tests
 				f.Close();
 			}
 			Assert.Contains("データベース : " + c.dbVerMajor + "." + c.dbVerMinor, msg);
-			Assert.Contains(Application.ProductVersion, msg);
+			Assert.Contains(typeof(frmMain).Assembly.GetName().Version.ToString(), msg);
 		}
 
 		[Fact]
@@ -220,7 +220,7 @@ namespace SeldeVel.Tests
 				});
 				Fld<MenuItem>(f, "mnFileRelogin").PerformClick();
 				Assert.Null(c.projID);
-				Assert.Equal("受注管理", Node(f, "受注管理").Text);
+				Assert.Equal("試験管理", Node(f, "試験管理").Text);
 				Assert.Equal(1, CommCls.ToInt(Sql(c, "SELECT COUNT(*) FROM SEXCL")));
 				f.Close();
 			}
