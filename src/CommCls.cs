@@ -2757,6 +2757,9 @@ namespace SeldeVel {
 			get {
 				return p_fuser;
 			}
+			set {
+				p_fuser = value;
+			}
 		}
 		//データベース処理中の直前エラー
 		public int intErr {
