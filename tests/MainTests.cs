@@ -10,7 +10,7 @@ namespace SeldeVel.Tests
 {
 	public class MainTests
 	{
-		static readonly string sv = "127.0.0.1," + (Environment.GetEnvironmentVariable("EST_PORT") ?? "3306");
+		static readonly string sv = TestDb.Server;
 
 		//P0001 に機能91(親)と92(子)、FP、担当を用意してログインし、メイン画面を開く
 		static frmMain Open(out CommCls c)
