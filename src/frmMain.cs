@@ -361,7 +361,7 @@ namespace SeldeVel
 		{
 			sqlConn.ConnectionString = cCom.connstr;
 			if(!cCom.chkLicExcl(sqlConn)) {
-				Close();
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 			cCom.dsEst = dsEst1;

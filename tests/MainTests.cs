@@ -225,5 +225,26 @@ namespace SeldeVel.Tests
 				f.Close();
 			}
 		}
+
+		[Fact]
+		public void RefusedLicenceLockClosesWindow()
+		{
+			CommCls c;
+			Open(out c).Close();
+			Sql(c, "INSERT INTO SEXCL (NLICID, CNAME, CUSERID, DDATE) VALUES (0, 'x', 'sato', NOW())");
+			OnModal(m => m.DialogResult = DialogResult.No);
+			try {
+				var f = new frmMain(c);
+				f.Show();
+				for(int i = 0; i < 10; i++) {
+					Application.DoEvents();
+				}
+				Assert.True(f.IsDisposed);
+				Assert.Equal("sato", Sql(c, "SELECT CUSERID FROM SEXCL"));
+			}
+			finally {
+				Sql(c, "DELETE FROM SEXCL");
+			}
+		}
 	}
 }
