@@ -183,13 +183,13 @@ namespace SeldeVel
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
 			int nadd = cCom.getNextNo(dvMS, "NADD");
-			DataRowView r = dvMS.AddNew();
+			DataRow r = dvMS.Table.NewRow();
 			r["CPROJID"] = cCom.projID;
 			r["NPHASE"] = g_nphase;
 			r["NADD"] = nadd;
 			r["CMS"] = "";
 			r["NPROGRESS"] = 0;
-			r.EndEdit();
+			dvMS.Table.Rows.Add(r);
 			BindingContext[dvMS].Position = cCom.findDVIndex(dvMS, "NADD", nadd);
 		}
 		private void btnDelete_Click(object sender, System.EventArgs e)

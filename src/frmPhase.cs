@@ -1070,9 +1070,9 @@ namespace SeldeVel
 					"削除できません。",null);
 				return;
 			}
-			// Outputs that point to the phase are unlinked by setting NPHASE to null, not removed;
-			// this must happen before the phase row is deleted so the update order in DbUpdate
-			// saves them first.
+			// Outputs that point to the phase are unlinked by setting NPHASE to null, not removed,
+			// and its milestones are deleted; this must happen before the phase row is deleted so
+			// the update order in DbUpdate saves them first.
 			delRelation(phase);
 			r.Delete();
 			DbUpdate((int)Mode.ctDelete);
@@ -1116,6 +1116,10 @@ namespace SeldeVel
 					r["NPHASE"] = System.DBNull.Value;
 					r.EndEdit();
 				}
+			}
+			foreach(DataRow r in cCom.dsEst.Tables["TMILESTONE"].Select("CPROJID = '"+cCom.projID+"' and NPHASE = "+nphase.ToString()))
+			{
+				r.Delete();
 			}
 		}
 		/// <summary>
