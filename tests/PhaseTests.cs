@@ -57,7 +57,7 @@ namespace SeldeVel.Tests
 		}
 
 		// Runs act on dialog T once it is shown, inside the modal loop of the click that opens it;
-		// a dialog still open 3 seconds later is recorded as an error and closed.
+		// a dialog still open 3 seconds later is recorded as an error and disposed.
 		void When<T>(Action<T> act) where T : Form
 		{
 			var t = new Timer { Interval = 100 };
@@ -71,7 +71,7 @@ namespace SeldeVel.Tests
 					w.Dispose();
 					if (!f.IsDisposed && f.Visible) {
 						err = err ?? new Exception(typeof(T).Name + " stayed open");
-						f.Close();
+						f.Dispose();
 					}
 				};
 				w.Start();
