@@ -70,7 +70,6 @@ namespace SeldeVel
 			this.dgMS.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
 			this.dgMS.CaptionText = "マイルストーン一覧";
 			this.dgMS.DataMember = "";
-			this.dgMS.DataSource = this.dvMS;
 			this.dgMS.Location = new System.Drawing.Point(4, 4);
 			this.dgMS.Name = "dgMS";
 			this.dgMS.Size = new System.Drawing.Size(424, 208);
@@ -178,6 +177,7 @@ namespace SeldeVel
 			dvMS.Table = cCom.dsEst.Tables["TMILESTONE"];
 			dvMS.RowFilter = "CPROJID = '"+cCom.projID+"' and NPHASE = "+g_nphase.ToString();
 			dvMS.Sort = "NADD";
+			dgMS.DataSource = dvMS;
 			cCom.addFrmTitle(this, false);
 		}
 		private void btnAdd_Click(object sender, System.EventArgs e)

@@ -682,9 +682,12 @@ namespace SeldeVel
 			cmbPhase.DisplayMember = "CPHASE";
 			cmbPhase.ValueMember = "NPHASEID";
 
+			// Unbound while its view gets a table: under Mono the grid would stop following the current row.
+			dgPhase.DataSource = null;
 			dvPhase.Table = cCom.dsEst.Tables["TPHASE"];
 			dvPhase.RowFilter = "CPROJID = '"+cCom.projID+"'";
 			dvPhase.Sort = "DDATES,DDATEE,NPHASE";
+			dgPhase.DataSource = dvPhase;
 			// bLoaded is set only after both views are bound, so cm_CurrentChanged ignores
 			// position changes raised while the form is still setting up.
 			bLoaded = true;
