@@ -906,7 +906,7 @@ namespace SeldeVel {
 				RegistryKey reg = Registry.CurrentUser.OpenSubKey(REG_ROOT + subkey);
 				if(reg != null) {
 					try {
-						ret = reg.GetValue(valname);
+						ret = reg.GetValue(valname, defval);
 					}
 					catch (NullReferenceException) {	//キーがあっても値が存在しないと例外発生
 					}

@@ -373,7 +373,7 @@ namespace SeldeVel
 					{
 						msg="ファイルの保存に失敗しました。";
 						msg+="\r\n" + cCsv.estr;
-						cCom.MsgBoxErr(msg);
+						cCom.MsgBoxErr(msg, null);
 						// A write failure closes the dialog as Cancel, the same as when the user
 						// cancels a save dialog.
 						res=DialogResult.Cancel;
@@ -400,7 +400,7 @@ namespace SeldeVel
 			if(!ckFunc.Checked && !ckMemb.Checked && !ckCharge.Checked) 
 			{
 				ret=false;
-                cCom.MsgBoxErr("出力対象が１つも指定されていません。");
+                cCom.MsgBoxErr("出力対象が１つも指定されていません。", null);
 			}
 			return ret;
 		}
