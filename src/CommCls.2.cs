@@ -38,6 +38,16 @@ namespace SeldeVel {
 		//オプション情報の読込
 		public bool ldOptInfo()
 		{
+			p_dmake = new DateTime((int)Reg_ld(REG_OPT, REG_OPT_DMAKE_Y, DEF_OPT_DMAKE_Y),
+				(int)Reg_ld(REG_OPT, REG_OPT_DMAKE_M, DEF_OPT_DMAKE_M), (int)Reg_ld(REG_OPT, REG_OPT_DMAKE_D, DEF_OPT_DMAKE_D));
+			p_b_dmake = ItoB((int)Reg_ld(REG_OPT, REG_OPT_B_DMAKE, 0));
+			p_numMax = (int)Reg_ld(REG_OPT, REG_OPT_NUMMAX, DEF_OPT_NUMMAX);
+			p_b_numMax = ItoB((int)Reg_ld(REG_OPT, REG_OPT_B_NUMMAX, 0));
+			p_gvID = (int)Reg_ld(REG_OPT, REG_OPT_GRIDVIEWID, 0);
+			p_b_funcSum = ItoB((int)Reg_ld(REG_OPT, REG_OPT_B_FUNCSUM, 0));
+			p_b_ccmsumloc = ItoB((int)Reg_ld(REG_OPT, REG_OPT_B_CCMSUMLOC, 0));
+			p_url = Reg_ld(REG_OPT, REG_OPT_URL, DEF_OPT_URL).ToString();
+			p_hsb = (int)Reg_ld(REG_OPT, REG_OPT_HSHAREBASE, DEF_OPT_HSHAREBASE);
 			return true;
 		}
 		//起動日と起動回数の読込

@@ -1,13 +1,119 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace SeldeVel
 {
+	/// <summary>
+	/// frmFunctv : 選択中プロジェクトの機能一覧(ツリー)
+	/// </summary>
 	public class frmFunctv : System.Windows.Forms.Form
 	{
-		public frmFunctv()
+		private System.Windows.Forms.TreeView tvFunc;
+		private System.ComponentModel.Container components = null;
+		private CommCls cCom;
+		private string g_projID;
+		private bool g_btvstart;
+
+		public frmFunctv(CommCls ccom)
 		{
+			InitializeComponent();
+			cCom = ccom;
 		}
 
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows フォーム デザイナで生成されたコード
+		private void InitializeComponent()
+		{
+			this.tvFunc = new System.Windows.Forms.TreeView();
+			this.SuspendLayout();
+			// 
+			// tvFunc
+			// 
+			this.tvFunc.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tvFunc.HideSelection = false;
+			this.tvFunc.Name = "tvFunc";
+			this.tvFunc.TabIndex = 0;
+			this.tvFunc.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvFunc_AfterSelect);
+			// 
+			// frmFunctv
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 12);
+			this.ClientSize = new System.Drawing.Size(240, 400);
+			this.Controls.Add(this.tvFunc);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
+			this.Name = "frmFunctv";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+			this.Text = "機能一覧";
+			this.Activated += new System.EventHandler(this.frmFunctv_Activated);
+			this.Load += new System.EventHandler(this.frmFunctv_Load);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		private void frmFunctv_Load(object sender, System.EventArgs e)
+		{
+			Location = new System.Drawing.Point(Owner.Right, Owner.Top);
+			Height = Owner.Height;
+			mkTree();
+		}
+
+		private void frmFunctv_Activated(object sender, System.EventArgs e)
+		{
+			if(g_projID != cCom.projID) {
+				mkTree();
+			}
+		}
+
+		//機能ツリーの作成
+		public void mkTree()
+		{
+			g_btvstart = true;
+			g_projID = cCom.projID;
+			Text = "機能一覧";
+			cCom.addFrmTitle(this, false);
+			tvFunc.BeginUpdate();
+			tvFunc.Nodes.Clear();
+			if(g_projID != null) {
+				addNodes(tvFunc.Nodes, "NPFUNCID IS NULL");
+			}
+			tvFunc.ExpandAll();
+			tvFunc.EndUpdate();
+			g_btvstart = false;
+		}
+
+		private void addNodes(TreeNodeCollection nodes, string filter)
+		{
+			DataView dv = new DataView(cCom.dsEst.Tables["TFUNCTION"],
+				"CPROJID = '" + g_projID.Replace("'", "''") + "' AND " + filter, "NSORT,NFUNCID", DataViewRowState.CurrentRows);
+			foreach(DataRowView r in dv) {
+				TreeNode nd = nodes.Add(r["CSFUNC"].ToString());
+				nd.Tag = r["NFUNCID"].ToString();
+				if(r["NFUNCID"].ToString() == cCom.funcID) {
+					tvFunc.SelectedNode = nd;
+				}
+				addNodes(nd.Nodes, "NPFUNCID = " + nd.Tag);
+			}
+		}
+
+		private void tvFunc_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		{
+			if(!g_btvstart) {
+				((frmMain)Owner).selProjFunc(g_projID, e.Node.Tag.ToString());
+			}
+		}
 	}
 }

@@ -392,10 +392,39 @@ namespace SeldeVel
 		#endregion
 
 		#region ツール
-		private void mnConfOpt_Click(object sender, System.EventArgs e) {}
-		private void mnToolWeb_Click(object sender, System.EventArgs e) {}
-		private void mnToolFLst_Click(object sender, System.EventArgs e) {}
-		private void mnToolCsv_Click(object sender, System.EventArgs e) {}
+		private void mnConfOpt_Click(object sender, System.EventArgs e)
+		{
+			using(frmOption frm = new frmOption(cCom)) {
+				if(frm.ShowDialog(this) == DialogResult.OK) {
+					cCom.setGridView(dgFunc);
+					cCom.setGridView(dgCharge);
+					dispFigures();
+				}
+			}
+		}
+		private void mnToolWeb_Click(object sender, System.EventArgs e)
+		{
+			if(!cCom.startIE(cCom.url2)) {
+				cCom.MsgBoxSysErr("ＩＥの起動に失敗しました。", null);
+			}
+		}
+		private void mnToolFLst_Click(object sender, System.EventArgs e)
+		{
+			if(FrmFunctv == null || FrmFunctv.IsDisposed) {
+				FrmFunctv = new frmFunctv(cCom);
+				FrmFunctv.Show(this);
+			}
+			else {
+				FrmFunctv.mkTree();
+				FrmFunctv.Activate();
+			}
+		}
+		private void mnToolCsv_Click(object sender, System.EventArgs e)
+		{
+			using(frmCsv frm = new frmCsv(cCom)) {
+				frm.ShowDialog(this);
+			}
+		}
 		#endregion
 	}
 }
