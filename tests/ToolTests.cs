@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace SeldeVel.Tests
+{
+	public class ToolTests
+	{
+		static readonly string sv = "127.0.0.1," + (Environment.GetEnvironmentVariable("EST_PORT") ?? "3306");
+		const string optKey = CommCls.REG_ROOT + CommCls.REG_OPT;
+
+		static frmMain Open(CommCls c)
+		{
+			Assert.True(new frmLogin(c).Login("admin", "admin", sv, "", false));
+			var f = new frmMain(c);
+			f.Show();
+			Application.DoEvents();
+			f.selProjFunc("P0001", null);
+			return f;
+		}
+		static T Field<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+		static T Ctl<T>(Form f, string name) where T : Control
+		{
+			return (T)f.Controls.Find(name, true)[0];
+		}
+		// Clicks a menu item of the main window; each modal window it opens goes in turn to the next of acts.
+		static void Click(frmMain f, string menu, params Action<Form>[] acts)
+		{
+			var seen = new HashSet<Form>();
+			var extra = new List<string>();
+			int i = 0;
+			using(var t = new Timer { Interval = 100 }) {
+				t.Tick += (s, e) => {
+					foreach(Form m in Application.OpenForms.Cast<Form>().ToList()) {
+						if(!m.Modal || !m.Visible || !seen.Add(m)) continue;
+						if(i < acts.Length) {
+							var a = acts[i++];
+							m.BeginInvoke((Action)(() => a(m)));
+						}
+						else {
+							extra.Add(m.Text);
+							m.Close();
+						}
+					}
+				};
+				t.Start();
+				Field<MenuItem>(f, menu).PerformClick();
+			}
+			Assert.Empty(extra);
+			Assert.Equal(acts.Length, i);
+		}
+		static void Ok(Form m)
+		{
+			m.AcceptButton.PerformClick();
+		}
+		static void Cancel(Form m)
+		{
+			((Button)m.CancelButton).PerformClick();
+		}
+
+		[Fact]
+		public void OptionsSavedReadBackAndGridStyled()
+		{
+			Dictionary<string, object> snap = null;
+			using(var k = Registry.CurrentUser.OpenSubKey(optKey))
+				if(k != null) snap = k.GetValueNames().ToDictionary(n => n, n => k.GetValue(n));
+			try {
+				var c = new CommCls();
+				var f = Open(c);
+				DataRow style = c.dsXml.Tables["GridConf"].Select("NCONFKEY <> " + c.gvID, "NCONFKEY DESC")[0];
+				Click(f, "mnConfOpt", m => {
+					Ctl<CheckBox>(m, "ckNumMax").Checked = true;
+					Ctl<NumericUpDown>(m, "numMax").Value = 37;
+					Ctl<CheckBox>(m, "ckFuncSum").Checked = true;
+					Ctl<ComboBox>(m, "cmbGrid").SelectedValue = style["NCONFKEY"];
+					Ctl<TextBox>(m, "txtUrl").Text = "http://%SERVER%/est?u=%LOGINUSER%";
+					Ok(m);
+				});
+				Color head = c.StrToColor(style["HeaderBackColor"].ToString());
+				Assert.Equal(head, Field<DataGrid>(f, "dgFunc").HeaderBackColor);
+				f.Close();
+
+				var c2 = new CommCls();
+				c2.ldOptInfo();
+				Assert.Equal(37, c2.numMax);
+				Assert.True(c2.b_numMax);
+				Assert.True(c2.funcSum);
+				Assert.False(c2.b_dmake);
+				Assert.Equal((int)style["NCONFKEY"], c2.gvID);
+				Assert.Equal("http://%SERVER%/est?u=%LOGINUSER%", c2.url);
+				var f2 = Open(new CommCls());
+				Assert.Equal(head, Field<DataGrid>(f2, "dgCharge").HeaderBackColor);
+				f2.Close();
+			}
+			finally {
+				Registry.CurrentUser.DeleteSubKeyTree(optKey, false);
+				if(snap != null)
+					using(var k = Registry.CurrentUser.CreateSubKey(optKey))
+						foreach(var p in snap) k.SetValue(p.Key, p.Value);
+			}
+		}
+	}
+}
