@@ -15,7 +15,6 @@ namespace SeldeVel
 		private System.Windows.Forms.NumericUpDown numMax;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.ComboBox cmbGrid;
-		private System.Data.DataView dvGrid;
 		private System.Windows.Forms.CheckBox ckFuncSum;
 		private System.Windows.Forms.CheckBox ckCcmSumLoc;
 		private System.Windows.Forms.Label label2;
@@ -53,7 +52,6 @@ namespace SeldeVel
 			this.numMax = new System.Windows.Forms.NumericUpDown();
 			this.label1 = new System.Windows.Forms.Label();
 			this.cmbGrid = new System.Windows.Forms.ComboBox();
-			this.dvGrid = new System.Data.DataView();
 			this.ckFuncSum = new System.Windows.Forms.CheckBox();
 			this.ckCcmSumLoc = new System.Windows.Forms.CheckBox();
 			this.label2 = new System.Windows.Forms.Label();
@@ -62,7 +60,6 @@ namespace SeldeVel
 			this.btnOK = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.numMax)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.dvGrid)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// ckDmake
@@ -100,7 +97,6 @@ namespace SeldeVel
 			this.numMax.Name = "numMax";
 			this.numMax.Size = new System.Drawing.Size(70, 19);
 			this.numMax.TabIndex = 3;
-			this.numMax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.numMax.Value = new System.Decimal(new int[] {1, 0, 0, 0});
 			// 
 			// label1
@@ -118,13 +114,6 @@ namespace SeldeVel
 			this.cmbGrid.Name = "cmbGrid";
 			this.cmbGrid.Size = new System.Drawing.Size(200, 20);
 			this.cmbGrid.TabIndex = 5;
-			// 
-			// dvGrid
-			// 
-			this.dvGrid.AllowDelete = false;
-			this.dvGrid.AllowEdit = false;
-			this.dvGrid.AllowNew = false;
-			this.dvGrid.Sort = "NCONFKEY";
 			// 
 			// ckFuncSum
 			// 
@@ -210,7 +199,6 @@ namespace SeldeVel
 			this.Text = "オプション";
 			this.Load += new System.EventHandler(this.frmOption_Load);
 			((System.ComponentModel.ISupportInitialize)(this.numMax)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.dvGrid)).EndInit();
 			this.ResumeLayout(false);
 
 		}
@@ -222,8 +210,7 @@ namespace SeldeVel
 			ckDmake.Checked = cCom.b_dmake;
 			numMax.Value = cCom.numMax;
 			ckNumMax.Checked = cCom.b_numMax;
-			dvGrid.Table = cCom.dsXml.Tables["GridConf"];
-			cmbGrid.DataSource = dvGrid;
+			cmbGrid.DataSource = new DataView(cCom.dsXml.Tables["GridConf"], "", "NCONFKEY", DataViewRowState.CurrentRows);
 			cmbGrid.DisplayMember = "CTITLE";
 			cmbGrid.ValueMember = "NCONFKEY";
 			cmbGrid.SelectedValue = cCom.gvID;
