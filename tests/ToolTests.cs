@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -14,12 +15,11 @@ namespace SeldeVel.Tests
 {
 	public class ToolTests
 	{
-		static readonly string sv = "127.0.0.1," + (Environment.GetEnvironmentVariable("EST_PORT") ?? "3306");
 		const string optKey = CommCls.REG_ROOT + CommCls.REG_OPT;
 
 		static frmMain Open(CommCls c)
 		{
-			Assert.True(new frmLogin(c).Login("admin", "admin", sv, "", false));
+			Assert.True(new frmLogin(c).Login("admin", "admin", TestDb.Server, "", false));
 			var f = new frmMain(c);
 			f.Show();
 			Application.DoEvents();
@@ -40,7 +40,7 @@ namespace SeldeVel.Tests
 			var seen = new HashSet<Form>();
 			var extra = new List<string>();
 			int i = 0;
-			using(var t = new Timer { Interval = 100 }) {
+			using(var t = new System.Windows.Forms.Timer { Interval = 100 }) {
 				t.Tick += (s, e) => {
 					foreach(Form m in Application.OpenForms.Cast<Form>().ToList()) {
 						if(!m.Modal || !m.Visible || !seen.Add(m)) continue;
@@ -109,6 +109,46 @@ namespace SeldeVel.Tests
 					using(var k = Registry.CurrentUser.CreateSubKey(optKey))
 						foreach(var p in snap) k.SetValue(p.Key, p.Value);
 			}
+		}
+
+		[Fact]
+		public void WebHandsStandInTheUrl()
+		{
+			string log = Path.GetTempFileName();
+			Environment.SetEnvironmentVariable("IEXPLORE_LOG", log);
+			Environment.SetEnvironmentVariable("PATH", Path.Combine(TestDb.Root, "stubs") + ":" + Environment.GetEnvironmentVariable("PATH"));
+			var f = Open(new CommCls());
+			Click(f, "mnToolWeb");
+			for(int i = 0; i < 50 && new FileInfo(log).Length == 0; i++) Thread.Sleep(100);
+			string url = File.ReadAllText(log).Trim();
+			Assert.StartsWith("http://" + TestDb.Server + "/", url);
+			Assert.EndsWith("uid=admin", url);
+			f.Close();
+		}
+
+		[Fact]
+		public void FunctionListShowsTreeAndPickSelects()
+		{
+			var c = new CommCls();
+			var f = Open(c);
+			Click(f, "mnToolFLst");
+			var w = Field<frmFunctv>(f, "FrmFunctv");
+			var nodes = new List<TreeNode>();
+			Action<TreeNodeCollection> walk = null;
+			walk = ns => { foreach(TreeNode n in ns) { nodes.Add(n); walk(n.Nodes); } };
+			walk(Ctl<TreeView>(w, "tvFunc").Nodes);
+			DataRow[] rows = c.dsEst.Tables["TFUNCTION"].Select("CPROJID = 'P0001'");
+			Assert.Equal(rows.Length, nodes.Count);
+			foreach(TreeNode n in nodes) {
+				DataRow r = rows.Single(x => x["NFUNCID"].ToString() == (string)n.Tag);
+				Assert.Equal(r["CSFUNC"].ToString(), n.Text);
+				Assert.Equal(r["NPFUNCID"].ToString(), n.Parent == null ? "" : (string)n.Parent.Tag);
+			}
+			TreeNode pick = nodes.Last(n => n.Parent != null);
+			pick.TreeView.SelectedNode = pick;
+			Assert.Equal((string)pick.Tag, c.funcID);
+			f.Close();
+			Assert.True(w.IsDisposed);
 		}
 	}
 }
