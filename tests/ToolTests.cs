@@ -150,5 +150,85 @@ namespace SeldeVel.Tests
 			f.Close();
 			Assert.True(w.IsDisposed);
 		}
+
+		static Action<Form> SaveIn(string dir)
+		{
+			return m => {
+				var all = new List<Control>();
+				Action<Control> walk = null;
+				walk = p => { foreach(Control x in p.Controls) { all.Add(x); walk(x); } };
+				walk(m);
+				Control name = all.OfType<ComboBox>().Single(x => x.Text.StartsWith("P0001_"));
+				name.Text = Path.Combine(dir, name.Text);
+				Ok(m);
+			};
+		}
+		static Action<Form> CsvForm(int kind, string sep, bool head)
+		{
+			return m => {
+				Ctl<ComboBox>(m, "cmbKind").SelectedIndex = kind;
+				Ctl<RadioButton>(m, sep).Checked = true;
+				Ctl<CheckBox>(m, "ckHead").Checked = head;
+				Ok(m);
+			};
+		}
+		static string NewDir()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		static readonly string[] Expected0 = { "", "", "" };
+		static readonly string[] Expected1 = { "", "", "" };
+
+		[Theory]
+		[InlineData(0, "rbTab", true)]
+		[InlineData(1, "rbCSV", false)]
+		public void CsvWritesTheThreeFiles(int kind, string sep, bool head)
+		{
+			var f = Open(new CommCls());
+			string dir = NewDir();
+			Click(f, "mnToolCsv", CsvForm(kind, sep, head), SaveIn(dir), SaveIn(dir), SaveIn(dir), Ok);
+			f.Close();
+			string ext = kind == 0 ? ".txt" : ".csv";
+			Func<string, string> read = n => File.ReadAllText(Path.Combine(dir, "P0001_" + n + ext), Encoding.GetEncoding("Shift-JIS"));
+			string[] exp = kind == 0 ? Expected0 : Expected1;
+			Assert.Equal(exp[0], read("TASK"));
+			Assert.Equal(exp[1], read("RESOURCE"));
+			Assert.Equal(exp[2], read("ASSIGNMENT"));
+		}
+
+		[Fact]
+		public void CsvNoFileChosenWritesNothing()
+		{
+			var f = Open(new CommCls());
+			string dir = NewDir();
+			string cwd = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = dir;
+			try {
+				Click(f, "mnToolCsv", CsvForm(0, "rbTab", true), Cancel);
+			}
+			finally {
+				Environment.CurrentDirectory = cwd;
+			}
+			f.Close();
+			Assert.Empty(Directory.GetFiles(dir));
+		}
+
+		[Fact]
+		public void CsvQuotesFieldsStartingWithQuoteOrComma()
+		{
+			var c = new CommCls();
+			var f = Open(c);
+			DataRow r = c.dsEst.Tables["TFUNCTION"].Select("CPROJID = 'P0001' AND NFUNCID = 1")[0];
+			r["CSFUNC"] = "\"特急\"受注";
+			r["CLFUNC"] = ",受注の管理";
+			var csv = new clsCsv(c) { projid = "P0001", kind = 0, sep = 2, head = false };
+			csv.mkCsv();
+			c.dsEst.RejectChanges();
+			f.Close();
+			Assert.StartsWith("1,\"\"\"特急\"\"受注\",0,0,1,,,\",受注の管理\",1,0\r\n", csv.strFunc);
+		}
 	}
 }
