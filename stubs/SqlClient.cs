@@ -84,6 +84,8 @@ namespace System.Data.SqlClient
 		static readonly Regex dbo = new Regex(@"\bdbo\.", RegexOptions.IgnoreCase);
 		readonly SqlParameterCollection pars = new SqlParameterCollection();
 		public override string CommandText { get; set; } = "";
+		public SqlCommand() { }
+		public SqlCommand(string text, SqlConnection conn) { CommandText = text; Connection = conn; }
 		public override int CommandTimeout { get; set; } = 30;
 		public override CommandType CommandType { get; set; } = CommandType.Text;
 		public override bool DesignTimeVisible { get; set; }
