@@ -68,13 +68,7 @@ namespace SeldeVel
 		{
 			Location = new System.Drawing.Point(Owner.Right, Owner.Top);
 			Height = Owner.Height;
-			Owner.Closed += new System.EventHandler(this.Owner_Closed);
 			mkTree();
-		}
-
-		private void Owner_Closed(object sender, System.EventArgs e)
-		{
-			Close();
 		}
 
 		private void frmFunctv_Activated(object sender, System.EventArgs e)

@@ -729,6 +729,7 @@ namespace SeldeVel
 				if(frm.ShowDialog(this) == DialogResult.OK) {
 					cCom.setGridView(dgFunc);
 					cCom.setGridView(dgCharge);
+					dispFuncSum();
 					dispFigures();
 				}
 			}

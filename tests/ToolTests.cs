@@ -17,9 +17,24 @@ namespace SeldeVel.Tests
 	{
 		const string optKey = CommCls.REG_ROOT + CommCls.REG_OPT;
 
-		static frmMain Open(CommCls c)
+		static ToolTests()
+		{
+			TestDb.Reset();
+		}
+
+		//メンバ2人、工程2つ、機能2と3に時間を入れる
+		const string Hours = "DELETE FROM TCHARGE WHERE CPROJID = 'P0001'; DELETE FROM TPHASE WHERE CPROJID = 'P0001'; DELETE FROM TMEMBER WHERE CPROJID = 'P0001';"
+			+ " INSERT INTO TMEMBER (CPROJID, CUSERID, NSORT, NJOBTYPE, NFIXCOST, NHOURCOST, NOCCU, NINDIRECT) VALUES ('P0001', 'sato', 1, 2, 0, 5000, 160, 16), ('P0001', 'suzuki', 2, 3, 0, 4000, 160, 8);"
+			+ " INSERT INTO TPHASE (CPROJID, NPHASE, NPROCID, NPHASEID, CPHASE, NRATIO, CRATIO, DDATES, DDATEE) VALUES ('P0001', 1, 1, 2, '基本設計', 40, '0', '2026-04-01', '2026-04-30'),"
+			+ " ('P0001', 2, 1, 4, '製造・単体テスト', 60, '0', '2026-05-01', '2026-06-30');"
+			+ " INSERT INTO TCHARGE (CPROJID, NFUNCID, NPHASE, CUSERID, NSORT, NHOUR) VALUES ('P0001', 2, 1, 'sato', 1, 24), ('P0001', 2, 2, 'sato', 1, 16),"
+			+ " ('P0001', 2, 2, 'suzuki', 2, 60), ('P0001', 3, 2, 'suzuki', 2, 40)";
+
+		static frmMain Open(CommCls c, string sql = null)
 		{
 			Assert.True(new frmLogin(c).Login("admin", "admin", TestDb.Server, "", false));
+			c.RunScalar("DELETE FROM SEXCL");
+			if(sql != null) c.RunScalar(sql);
 			var f = new frmMain(c);
 			f.Show();
 			Application.DoEvents();
@@ -46,7 +61,7 @@ namespace SeldeVel.Tests
 						if(!m.Modal || !m.Visible || !seen.Add(m)) continue;
 						if(i < acts.Length) {
 							var a = acts[i++];
-							m.BeginInvoke((Action)(() => a(m)));
+							m.BeginInvoke((Action)(() => { a(m); seen.Remove(m); }));
 						}
 						else {
 							extra.Add(m.Text);
@@ -179,15 +194,31 @@ namespace SeldeVel.Tests
 			return dir;
 		}
 
-		static readonly string[] Expected0 = { "", "", "" };
-		static readonly string[] Expected1 = { "", "", "" };
+		static string Rows(string sep, params string[] rows)
+		{
+			return string.Concat(rows.Select(r => r.Replace("|", sep) + "\r\n"));
+		}
+		const string Memb1 = "1|佐藤|\"\\5,000/時間\"|\\0|開発一部|E002|", Memb2 = "2|鈴木|\"\\4,000/時間\"|\\0|開発二部|E003|";
+		//機能の中に工程、タブ区切り、ヘッダ付き
+		static readonly string[] Expected0 = {
+			Rows("\t", "_ID|タスク名|期間|作業時間|アウトライン_レベル|先行タスク|達成率|メモ|残存作業の優先ON|残存作業の優先OFF",
+				"1|受注管理|0|0|1|||受注の管理|1|0", "2|受注登録|0|0|2|||受注の入力と訂正|1|0", "3|基本設計|3|24|3||0||1|0", "4|製造・単体テスト|7.5|76|3|3|0||1|0",
+				"5|在庫照会|0|0|1|||在庫の照会|1|0", "6|製造・単体テスト|5|40|2||0||1|0", "7|帳票出力【保留】|0|0|2|||在庫帳票|1|0"),
+			Rows("\t", "_ID|リソース名|標準単価|導入コスト|グループ名|コード|メモ", Memb1, Memb2),
+			Rows("\t", "タスク_ID|リソース_ID|作業時間|実績作業時間|単位数", "3|1|24|0|100%", "4|2|60|0|100%", "4|1|16|0|27%", "6|2|40|0|100%") };
+		//工程の中に機能、カンマ区切り、ヘッダなし
+		static readonly string[] Expected1 = {
+			Rows(",", "1|基本設計|0|0|1||||1|0", "2|受注管理|0|0|2|||受注の管理|1|0", "3|受注登録|3|24|3||0|受注の入力と訂正|1|0",
+				"4|製造・単体テスト|0|0|1||||1|0", "5|受注管理|0|0|2|||受注の管理|1|0", "6|受注登録|7.5|76|3||0|受注の入力と訂正|1|0", "7|在庫照会|5|40|2||0|在庫の照会|1|0"),
+			Rows(",", Memb1, Memb2),
+			Rows(",", "3|1|24|0|100%", "6|2|60|0|100%", "6|1|16|0|27%", "7|2|40|0|100%") };
 
 		[Theory]
 		[InlineData(0, "rbTab", true)]
 		[InlineData(1, "rbCSV", false)]
 		public void CsvWritesTheThreeFiles(int kind, string sep, bool head)
 		{
-			var f = Open(new CommCls());
+			var f = Open(new CommCls(), Hours);
 			string dir = NewDir();
 			Click(f, "mnToolCsv", CsvForm(kind, sep, head), SaveIn(dir), SaveIn(dir), SaveIn(dir), Ok);
 			f.Close();
