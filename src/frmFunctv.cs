@@ -13,7 +13,6 @@ namespace SeldeVel
 		private System.ComponentModel.Container components = null;
 		private CommCls cCom;
 		private string g_projID;
-		private bool g_btvstart;
 
 		public frmFunctv(CommCls ccom)
 		{
@@ -46,6 +45,7 @@ namespace SeldeVel
 			this.tvFunc.Name = "tvFunc";
 			this.tvFunc.TabIndex = 0;
 			this.tvFunc.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvFunc_AfterSelect);
+			this.tvFunc.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvFunc_NodeMouseClick);
 			// 
 			// frmFunctv
 			// 
@@ -81,7 +81,6 @@ namespace SeldeVel
 		//機能ツリーの作成
 		public void mkTree()
 		{
-			g_btvstart = true;
 			g_projID = cCom.projID;
 			Text = "機能一覧";
 			cCom.addFrmTitle(this, false);
@@ -92,7 +91,6 @@ namespace SeldeVel
 			}
 			tvFunc.ExpandAll();
 			tvFunc.EndUpdate();
-			g_btvstart = false;
 		}
 
 		private void addNodes(TreeNodeCollection nodes, string filter)
@@ -109,10 +107,15 @@ namespace SeldeVel
 			}
 		}
 
+		//選んだ機能をメイン画面で選択する
+		private void tvFunc_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+		{
+			((frmMain)Owner).selProjFunc(g_projID, (string)e.Node.Tag);
+		}
 		private void tvFunc_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
-			if(!g_btvstart) {
-				((frmMain)Owner).selProjFunc(g_projID, e.Node.Tag.ToString());
+			if(e.Action == TreeViewAction.ByKeyboard) {
+				((frmMain)Owner).selProjFunc(g_projID, (string)e.Node.Tag);
 			}
 		}
 	}

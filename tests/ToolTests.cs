@@ -160,7 +160,9 @@ namespace SeldeVel.Tests
 				Assert.Equal(r["NPFUNCID"].ToString(), n.Parent == null ? "" : (string)n.Parent.Tag);
 			}
 			TreeNode pick = nodes.Last(n => n.Parent != null);
-			pick.TreeView.SelectedNode = pick;
+			var at = new MouseEventArgs(MouseButtons.Left, 1, pick.Bounds.X + 4, pick.Bounds.Y + 4, 0);
+			foreach(string ev in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(Control).GetMethod(ev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pick.TreeView, new object[] { at });
 			Assert.Equal((string)pick.Tag, c.funcID);
 			f.Close();
 			Assert.True(w.IsDisposed);
