@@ -849,10 +849,10 @@ namespace SeldeVel {
 				if(IsNull(cmb.AccessibilityObject)) {
 					bret = false;
 				}
-				else if(IsNull(cmb.AccessibilityObject.Value)) {
+				else if(IsNull(cmb.Text)) {
 					bret = false;
 				}
-				else if(cmb.AccessibilityObject.Value.Length == 0) {
+				else if(cmb.Text.Length == 0) {
 					bret = false;
 				}
 			}

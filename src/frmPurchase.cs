@@ -1122,17 +1122,16 @@ namespace SeldeVel
 				// no SelectedValue. Single quotes are doubled so the name can sit inside the
 				// RowFilter string literal; for example O'Neil becomes O''Neil. A library entry is
 				// matched by kind together with name.
-				this.dvTmp.RowFilter = "NKIND = " + this.cmbKind.SelectedValue.ToString() + " AND CPURCHASE = '" + (this.cmbPurchase.AccessibilityObject.Value ?? "").Replace("'", "''") + "'";
+				this.dvTmp.RowFilter = "NKIND = " + this.cmbKind.SelectedValue.ToString() + " AND CPURCHASE = '" + this.cmbPurchase.Text.Replace("'", "''") + "'";
 
 				if (this.dvTmp.Count > 0)	// 既存の場合
 				{
 					r = this.dvTmp[0];
 
-					// The user is asked only when price or memo differ from the library row. This
-					// cast assumes NPURONE and NSELONE are stored as decimal; a DBNull there would
-					// throw.
-					if ((decimal)r["NPURONE"] == this.numPurOne.Value
-						&& (decimal)r["NSELONE"] == this.numSelOne.Value
+					// The user is asked only when price or memo differ from the library row. A
+					// library row without a sale price compares as 0.
+					if (CommCls.ToDecimal(r["NPURONE"]) == this.numPurOne.Value
+						&& CommCls.ToDecimal(r["NSELONE"]) == this.numSelOne.Value
 						&& r["CMEMO"].ToString() == this.txtMemo.Text)
 					{
 						b = false;
@@ -1156,7 +1155,7 @@ namespace SeldeVel
 						// NPURCHASE.
 						r = this.dvTmp.AddNew();
 						r["NKIND"] = this.cmbKind.SelectedValue;
-						r["CPURCHASE"] = this.cmbPurchase.AccessibilityObject.Value;
+						r["CPURCHASE"] = this.cmbPurchase.Text;
 
 						this.setMstDRV(r);
 					}
@@ -1194,7 +1193,7 @@ namespace SeldeVel
 			try
 			{
 				r["NKIND"] = this.cmbKind.SelectedValue;
-				r["CPURCHASE"] = this.cmbPurchase.AccessibilityObject.Value;
+				r["CPURCHASE"] = this.cmbPurchase.Text;
 				r["NBUY"] = CommCls.notBtoI(this.ckBuy.Checked);
 				r["NNUM"] = this.numNum.Value;
 				r["NPURONE"] = this.numPurOne.Value;
@@ -1220,7 +1219,7 @@ namespace SeldeVel
 					r["NSELPRI"] = CommCls.ToLong(lblSelPri.Text);
 				}
 
-				r["CKIND"] = this.cmbKind.AccessibilityObject.Value;
+				r["CKIND"] = this.cmbKind.Text;
 
 				if (ckBuy.Checked)	r["CBUY"] = "自社";
 				else				r["CBUY"] = "顧客";
@@ -1304,7 +1303,7 @@ namespace SeldeVel
 		{
 			if (this.chkParam())
 			{
-				// This is set before the position check so that the getDRV call at the end, which
+				// This is set before the position check so that the getCurDRV call at the end, which
 				// runs on both branches, is guarded the same way while the update is in progress.
 				this.bNoGet = true;
 
@@ -1332,7 +1331,7 @@ namespace SeldeVel
 
 				this.bNoGet = false;
 
-				this.getDRV((DataRowView)this.cm.Current);
+				this.getCurDRV();
 			}
 		}
 
