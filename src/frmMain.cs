@@ -380,10 +380,47 @@ namespace SeldeVel
 		#endregion
 
 		#region プロジェクト
-		private void btnProjBase_Click(object sender, System.EventArgs e) {}
-		private void btnMember_Click(object sender, System.EventArgs e) {}
-		private void btnOutput_Click(object sender, System.EventArgs e) {}
-		private void btnPurchase_Click(object sender, System.EventArgs e) {}
+		//基本情報
+		private void btnProjBase_Click(object sender, System.EventArgs e)
+		{
+			using(frmPrjBase f = new frmPrjBase(cCom)) {
+				if(f.ShowDialog() == DialogResult.OK) {
+					cCom.DaUpdate(daProj, "TPROJECT");
+					selProjFunc(cCom.projID, cCom.funcID);
+				}
+			}
+		}
+		//作業メンバ
+		private void btnMember_Click(object sender, System.EventArgs e)
+		{
+			using(frmMember f = new frmMember(cCom)) {
+				if(f.ShowDialog() == DialogResult.OK) {
+					cCom.DaUpdate(daMemb, "TMEMBER");
+					dispFigures();
+				}
+			}
+		}
+		//作成物
+		private void btnOutput_Click(object sender, System.EventArgs e)
+		{
+			using(frmOutput f = new frmOutput(cCom)) {
+				if(f.ShowDialog() == DialogResult.OK) {
+					cCom.DaUpdate(daOutput, "TOUTPUT");
+					dispFigures();
+				}
+			}
+		}
+		//購入品
+		private void btnPurchase_Click(object sender, System.EventArgs e)
+		{
+			using(frmPurchase f = new frmPurchase(cCom)) {
+				if(f.ShowDialog() == DialogResult.OK) {
+					cCom.DaUpdate(daMPurchase, "MPURCHASE");
+					cCom.DaUpdate(daPurchase, "TPURCHASE");
+					dispFigures();
+				}
+			}
+		}
 		#endregion
 
 		#region 工程
