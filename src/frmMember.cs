@@ -443,6 +443,7 @@ namespace SeldeVel
 		private void cmbGrp_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			dvUser.RowFilter = "CGRPID = '" + CommCls.ToStr(cmbGrp.SelectedValue) + "'";
+			cmbUser.SelectedIndex = (dvUser.Count > 0) ? 0 : -1;
 			cmbUser_SelectedIndexChanged(null, null);
 		}
 

@@ -28,13 +28,13 @@ namespace SeldeVel
 		private System.Windows.Forms.Button btnDelete;
 		private System.Windows.Forms.DataGrid dgOutput;
 		private System.Windows.Forms.DataGridTableStyle dataGridTableStyle1;
-		private System.Windows.Forms.DataGridBoolColumn dataGridBoolColumn1;
-		private System.Windows.Forms.DataGridBoolColumn dataGridBoolColumn2;
-		private System.Windows.Forms.DataGridBoolColumn dataGridBoolColumn3;
-		private System.Windows.Forms.DataGridBoolColumn dataGridBoolColumn4;
 		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn1;
 		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn2;
 		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn3;
+		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn4;
+		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn5;
+		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn6;
+		private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn7;
 		private System.Windows.Forms.Panel panel2;
 		private System.Windows.Forms.Label lblTotal;
 		private System.Windows.Forms.Button btnOK;
@@ -87,13 +87,13 @@ namespace SeldeVel
 			this.dgOutput = new System.Windows.Forms.DataGrid();
 			this.dvOutput = new System.Data.DataView();
 			this.dataGridTableStyle1 = new System.Windows.Forms.DataGridTableStyle();
-			this.dataGridBoolColumn1 = new System.Windows.Forms.DataGridBoolColumn();
-			this.dataGridBoolColumn2 = new System.Windows.Forms.DataGridBoolColumn();
-			this.dataGridBoolColumn3 = new System.Windows.Forms.DataGridBoolColumn();
-			this.dataGridBoolColumn4 = new System.Windows.Forms.DataGridBoolColumn();
 			this.dataGridTextBoxColumn1 = new System.Windows.Forms.DataGridTextBoxColumn();
 			this.dataGridTextBoxColumn2 = new System.Windows.Forms.DataGridTextBoxColumn();
 			this.dataGridTextBoxColumn3 = new System.Windows.Forms.DataGridTextBoxColumn();
+			this.dataGridTextBoxColumn4 = new System.Windows.Forms.DataGridTextBoxColumn();
+			this.dataGridTextBoxColumn5 = new System.Windows.Forms.DataGridTextBoxColumn();
+			this.dataGridTextBoxColumn6 = new System.Windows.Forms.DataGridTextBoxColumn();
+			this.dataGridTextBoxColumn7 = new System.Windows.Forms.DataGridTextBoxColumn();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.label4 = new System.Windows.Forms.Label();
 			this.lblTotal = new System.Windows.Forms.Label();
@@ -244,67 +244,59 @@ namespace SeldeVel
 			// 
 			this.dataGridTableStyle1.DataGrid = this.dgOutput;
 			this.dataGridTableStyle1.GridColumnStyles.AddRange(new System.Windows.Forms.DataGridColumnStyle[] {
-				this.dataGridBoolColumn1, this.dataGridBoolColumn2, this.dataGridBoolColumn3, this.dataGridBoolColumn4,
-				this.dataGridTextBoxColumn1, this.dataGridTextBoxColumn2, this.dataGridTextBoxColumn3});
+				this.dataGridTextBoxColumn1, this.dataGridTextBoxColumn2, this.dataGridTextBoxColumn3, this.dataGridTextBoxColumn4,
+				this.dataGridTextBoxColumn5, this.dataGridTextBoxColumn6, this.dataGridTextBoxColumn7});
 			this.dataGridTableStyle1.MappingName = "TOUTPUT";
-			// 
-			// dataGridBoolColumn1
-			// 
-			this.dataGridBoolColumn1.AllowNull = false;
-			this.dataGridBoolColumn1.FalseValue = "0";
-			this.dataGridBoolColumn1.HeaderText = "作成";
-			this.dataGridBoolColumn1.MappingName = "CMAKE";
-			this.dataGridBoolColumn1.TrueValue = "1";
-			this.dataGridBoolColumn1.Width = 36;
-			// 
-			// dataGridBoolColumn2
-			// 
-			this.dataGridBoolColumn2.AllowNull = false;
-			this.dataGridBoolColumn2.FalseValue = "0";
-			this.dataGridBoolColumn2.HeaderText = "納品";
-			this.dataGridBoolColumn2.MappingName = "CHAVE";
-			this.dataGridBoolColumn2.TrueValue = "1";
-			this.dataGridBoolColumn2.Width = 36;
-			// 
-			// dataGridBoolColumn3
-			// 
-			this.dataGridBoolColumn3.AllowNull = false;
-			this.dataGridBoolColumn3.FalseValue = "0";
-			this.dataGridBoolColumn3.HeaderText = "請求";
-			this.dataGridBoolColumn3.MappingName = "CDEMA";
-			this.dataGridBoolColumn3.TrueValue = "1";
-			this.dataGridBoolColumn3.Width = 36;
-			// 
-			// dataGridBoolColumn4
-			// 
-			this.dataGridBoolColumn4.AllowNull = false;
-			this.dataGridBoolColumn4.FalseValue = "0";
-			this.dataGridBoolColumn4.HeaderText = "書式";
-			this.dataGridBoolColumn4.MappingName = "CFMT";
-			this.dataGridBoolColumn4.TrueValue = "1";
-			this.dataGridBoolColumn4.Width = 36;
 			// 
 			// dataGridTextBoxColumn1
 			// 
-			this.dataGridTextBoxColumn1.HeaderText = "名称";
-			this.dataGridTextBoxColumn1.MappingName = "COUTPUT";
-			this.dataGridTextBoxColumn1.Width = 180;
+			this.dataGridTextBoxColumn1.Alignment = System.Windows.Forms.HorizontalAlignment.Center;
+			this.dataGridTextBoxColumn1.HeaderText = "作成";
+			this.dataGridTextBoxColumn1.MappingName = "CMAKE";
+			this.dataGridTextBoxColumn1.Width = 36;
 			// 
 			// dataGridTextBoxColumn2
 			// 
-			this.dataGridTextBoxColumn2.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
-			this.dataGridTextBoxColumn2.Format = "#,##0円";
-			this.dataGridTextBoxColumn2.HeaderText = "金額";
-			this.dataGridTextBoxColumn2.MappingName = "NPRI";
-			this.dataGridTextBoxColumn2.NullText = "";
-			this.dataGridTextBoxColumn2.Width = 80;
+			this.dataGridTextBoxColumn2.Alignment = System.Windows.Forms.HorizontalAlignment.Center;
+			this.dataGridTextBoxColumn2.HeaderText = "納品";
+			this.dataGridTextBoxColumn2.MappingName = "CHAVE";
+			this.dataGridTextBoxColumn2.Width = 36;
 			// 
 			// dataGridTextBoxColumn3
 			// 
-			this.dataGridTextBoxColumn3.HeaderText = "備考";
-			this.dataGridTextBoxColumn3.MappingName = "CNOTE";
-			this.dataGridTextBoxColumn3.NullText = "";
-			this.dataGridTextBoxColumn3.Width = 120;
+			this.dataGridTextBoxColumn3.Alignment = System.Windows.Forms.HorizontalAlignment.Center;
+			this.dataGridTextBoxColumn3.HeaderText = "請求";
+			this.dataGridTextBoxColumn3.MappingName = "CDEMA";
+			this.dataGridTextBoxColumn3.Width = 36;
+			// 
+			// dataGridTextBoxColumn4
+			// 
+			this.dataGridTextBoxColumn4.Alignment = System.Windows.Forms.HorizontalAlignment.Center;
+			this.dataGridTextBoxColumn4.HeaderText = "書式";
+			this.dataGridTextBoxColumn4.MappingName = "CFMT";
+			this.dataGridTextBoxColumn4.Width = 36;
+			// 
+			// dataGridTextBoxColumn5
+			// 
+			this.dataGridTextBoxColumn5.HeaderText = "名称";
+			this.dataGridTextBoxColumn5.MappingName = "COUTPUT";
+			this.dataGridTextBoxColumn5.Width = 180;
+			// 
+			// dataGridTextBoxColumn6
+			// 
+			this.dataGridTextBoxColumn6.Alignment = System.Windows.Forms.HorizontalAlignment.Right;
+			this.dataGridTextBoxColumn6.Format = "#,##0円";
+			this.dataGridTextBoxColumn6.HeaderText = "金額";
+			this.dataGridTextBoxColumn6.MappingName = "NPRI";
+			this.dataGridTextBoxColumn6.NullText = "";
+			this.dataGridTextBoxColumn6.Width = 80;
+			// 
+			// dataGridTextBoxColumn7
+			// 
+			this.dataGridTextBoxColumn7.HeaderText = "備考";
+			this.dataGridTextBoxColumn7.MappingName = "CNOTE";
+			this.dataGridTextBoxColumn7.NullText = "";
+			this.dataGridTextBoxColumn7.Width = 120;
 			// 
 			// panel2
 			// 
