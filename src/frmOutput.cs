@@ -43,7 +43,6 @@ namespace SeldeVel
 		private System.ComponentModel.IContainer components = null;
 		private CommCls cCom;
 		private CurrencyManager cm;
-		private bool bNoGet;
 
 		public frmOutput(CommCls ccom)
 		{
@@ -148,7 +147,6 @@ namespace SeldeVel
 			this.ckFmt.Size = new System.Drawing.Size(90, 18);
 			this.ckFmt.TabIndex = 3;
 			this.ckFmt.Text = "書式指定";
-			this.ckFmt.CheckedChanged += new System.EventHandler(this.ckFmt_CheckedChanged);
 			// 
 			// label1
 			// 
@@ -390,29 +388,28 @@ namespace SeldeVel
 			if (cm.Position >= 0)
 			{
 				DataRowView r = (DataRowView)cm.Current;
-				bNoGet = true;
 				ckMake.Checked = CommCls.CtoB(r["CMAKE"]);
 				ckHave.Checked = CommCls.CtoB(r["CHAVE"]);
 				ckDema.Checked = CommCls.CtoB(r["CDEMA"]);
 				ckFmt.Checked = CommCls.CtoB(r["CFMT"]);
-				bNoGet = false;
 				txtOutput.Text = r["COUTPUT"].ToString();
-				numPri.Value = CommCls.ToDecimal(r["NPRI"]);
+				numPri.Value = getPri(r);
 				txtNote.Text = r["CNOTE"].ToString();
 			}
 			txtOutput.ReadOnly = IsMaster();
 			btnDelete.Enabled = !txtOutput.ReadOnly;
 		}
 
-		// マスタの作成物は書式指定の有無でマスタの価格にする
-		private void ckFmt_CheckedChanged(object sender, System.EventArgs e)
+		// 金額(金額の無いマスタの作成物はマスタの固定額と作業費に対する率から)
+		private decimal getPri(DataRowView r)
 		{
-			if (!bNoGet && IsMaster())
+			DataRow[] m = cCom.dsEst.Tables["MOUTPUT"].Select("NOUTPUT = " + r["NOUTPUT"]);
+			if (r["CMFLG"].ToString() != "1" || !CommCls.IsNull(r["NPRI"]) || m.Length == 0)
 			{
-				DataRow m = cCom.dsEst.Tables["MOUTPUT"].Select("NOUTPUT = " + ((DataRowView)cm.Current)["NOUTPUT"])[0];
-				numPri.Value = CommCls.ToDecimal(m[ckFmt.Checked ? "NFIXPRIF" : "NFIXPRI"])
-					+ (decimal)cCom.calcWorkPri(cCom.projID) * CommCls.ToDecimal(m[ckFmt.Checked ? "NRATPRIF" : "NRATPRI"]) / 100;
+				return CommCls.ToDecimal(r["NPRI"]);
 			}
+			return CommCls.ToInt(m[0]["NFIXPRIF"]) * CommCls.ToDecimal(m[0]["NFIXPRI"])
+				+ CommCls.ToInt(m[0]["NRATPRIF"]) * CommCls.ToDecimal(m[0]["NRATPRI"]) * (decimal)cCom.calcWorkPri(cCom.projID) / 100;
 		}
 
 		// コントロールの内容を行へ
