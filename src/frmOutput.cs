@@ -396,8 +396,7 @@ namespace SeldeVel
 				numPri.Value = getPri(r);
 				txtNote.Text = r["CNOTE"].ToString();
 			}
-			txtOutput.ReadOnly = IsMaster();
-			btnDelete.Enabled = !txtOutput.ReadOnly;
+			btnDelete.Enabled = !IsMaster();
 		}
 
 		// 金額(金額の無いマスタの作成物はマスタの固定額と作業費に対する率から)
