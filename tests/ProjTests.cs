@@ -24,6 +24,13 @@ namespace SeldeVel.Tests
 			f.selProjFunc("P0001", null);
 			return f;
 		}
+		//画面を閉じてもう一度開く(読み直し)
+		static frmMain Reopen(frmMain f, out CommCls c)
+		{
+			f.Close();
+			f.Dispose();
+			return Open(out c);
+		}
 		static T Fld<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, bf).GetValue(o);
@@ -69,42 +76,40 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			string size = null, other = null, total = null;
-			using(var f = Open(out c)) {
-				OnModal("frmPrjBase", p => {
-					size = Fld<Label>(p, "lblPriKind").Text + " " + Fld<Label>(p, "lblTotalLoc").Text + " " + Fld<Label>(p, "lblUFP").Text;
-					OnModal("frmOther", o => {
-						Fld<TextBox>(o, "txtTitle").Text = "交通費";
-						Fld<NumericUpDown>(o, "numPrice").Value = 30000;
-						Click(o, "btnInsert");
-						Click(o, "btnOK");
-					});
-					Link(p, "llblOtherPri");
-					OnModal("frmOther", o => {
-						Fld<TextBox>(o, "txtTitle").Text = "検証機材";
-						Fld<NumericUpDown>(o, "numPrice").Value = 20000;
-						Click(o, "btnInsert");
-						Click(o, "btnOK");
-					});
-					Link(p, "llblOtherCost");
-					other = Fld<Label>(p, "lblOtherPri").Text + " " + Fld<Label>(p, "lblOtherCost").Text;
-					Fld<NumericUpDown>(p, "numDiscount").Value = 10000;
-					total = Fld<Label>(p, "lblTotalPri").Text + " " + Fld<Label>(p, "lblTotalCost").Text;
-					Click(p, "btnCopyPri");
-					Click(p, "btnCopyCost");
-					Click(p, "btnOK");
+			var f = Open(out c);
+			OnModal("frmPrjBase", p => {
+				size = Fld<Label>(p, "lblPriKind").Text + " " + Fld<Label>(p, "lblTotalLoc").Text + " " + Fld<Label>(p, "lblUFP").Text;
+				OnModal("frmOther", o => {
+					Fld<TextBox>(o, "txtTitle").Text = "交通費";
+					Fld<NumericUpDown>(o, "numPrice").Value = 30000;
+					Click(o, "btnInsert");
+					Click(o, "btnOK");
 				});
-				Click(f, "btnProjBase");
-				Assert.Equal("標準 1,500 28", size);
-				Assert.Equal("30,000 20,000", other);
-				Assert.Equal("120,000 20,000", total);
-				Assert.Equal("120,000", Fld<Label>(f, "lblPrice").Text);
-				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				f.selProjFunc("P0001", null);
-				Assert.Equal("120,000", Fld<Label>(f, "lblPrice").Text);
-				Assert.Equal(20000, CommCls.ToInt(Sql(c, "SELECT NCOST FROM TPROJECT WHERE CPROJID = 'P0001'")));
-				Assert.Equal(10000, CommCls.ToInt(Sql(c, "SELECT NDISCOUNT FROM TPROJECT WHERE CPROJID = 'P0001'")));
-				f.Close();
-			}
+				Link(p, "llblOtherPri");
+				OnModal("frmOther", o => {
+					Fld<TextBox>(o, "txtTitle").Text = "検証機材";
+					Fld<NumericUpDown>(o, "numPrice").Value = 20000;
+					Click(o, "btnInsert");
+					Click(o, "btnOK");
+				});
+				Link(p, "llblOtherCost");
+				other = Fld<Label>(p, "lblOtherPri").Text + " " + Fld<Label>(p, "lblOtherCost").Text;
+				Fld<NumericUpDown>(p, "numDiscount").Value = 10000;
+				total = Fld<Label>(p, "lblTotalPri").Text + " " + Fld<Label>(p, "lblTotalCost").Text;
+				Click(p, "btnCopyPri");
+				Click(p, "btnCopyCost");
+				Click(p, "btnOK");
+			});
+			Click(f, "btnProjBase");
+			Assert.Equal("標準 1,500 28", size);
+			Assert.Equal("30,000 20,000", other);
+			Assert.Equal("120,000 20,000", total);
+			Assert.Equal("120,000", Fld<Label>(f, "lblPrice").Text);
+			f = Reopen(f, out c);
+			Assert.Equal("120,000", Fld<Label>(f, "lblPrice").Text);
+			Assert.Equal(20000, CommCls.ToInt(c.projRow["NCOST"]));
+			Assert.Equal(10000, CommCls.ToInt(c.projRow["NDISCOUNT"]));
+			f.Close();
 		}
 
 		[Fact]
@@ -112,26 +117,24 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			string cost = null;
-			using(var f = Open(out c)) {
-				OnModal("frmMember", m => {
-					Fld<ComboBox>(m, "cmbGrp").SelectedValue = "G02";
-					Fld<NumericUpDown>(m, "numOccu").Value = 100;
-					Fld<NumericUpDown>(m, "numIndirect").Value = 10;
-					Click(m, "btnInsert");
-					Fld<ComboBox>(m, "cmbGrp").SelectedValue = "G03";
-					Fld<NumericUpDown>(m, "numOccu").Value = 50;
-					Click(m, "btnInsert");
-					cost = Fld<Label>(m, "lblCost").Text;
-					Click(m, "btnOK");
-				});
-				Click(f, "btnMember");
-				//佐藤 5000円×(100-10)時間 + 鈴木 4000円×(50-10)時間 (間接時間は原価に含めないプロジェクト)
-				Assert.Equal("610,000", cost);
-				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				f.selProjFunc("P0001", null);
-				Assert.Equal(610000, c.calcCost());
-				f.Close();
-			}
+			var f = Open(out c);
+			OnModal("frmMember", m => {
+				Fld<ComboBox>(m, "cmbGrp").SelectedValue = "G02";
+				Fld<NumericUpDown>(m, "numOccu").Value = 100;
+				Fld<NumericUpDown>(m, "numIndirect").Value = 10;
+				Click(m, "btnInsert");
+				Fld<ComboBox>(m, "cmbGrp").SelectedValue = "G03";
+				Fld<NumericUpDown>(m, "numOccu").Value = 50;
+				Click(m, "btnInsert");
+				cost = Fld<Label>(m, "lblCost").Text;
+				Click(m, "btnOK");
+			});
+			Click(f, "btnMember");
+			//佐藤 5000円×(100-10)時間 + 鈴木 4000円×(50-10)時間 (間接時間は原価に含めないプロジェクト)
+			Assert.Equal("610,000", cost);
+			f = Reopen(f, out c);
+			Assert.Equal(610000, c.calcCost());
+			f.Close();
 		}
 
 		[Fact]
@@ -139,27 +142,25 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			string pri = null, total = null;
-			using(var f = Open(out c)) {
-				Sql(c, "INSERT INTO TOUTPUT (CPROJID, CMFLG, NOUTPUT, CMAKE, CHAVE, CDEMA, CFMT, COUTPUT) VALUES ('P0001', '1', 2, '1', '1', '0', '0', '基本設計書')");
-				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				f.selProjFunc("P0001", null);
-				OnModal("frmOutput", o => {
-					pri = Fld<NumericUpDown>(o, "numPri").Value.ToString("#,##0");
-					Fld<CheckBox>(o, "ckDema").Checked = true;
-					Click(o, "btnUpdate");
-					Fld<TextBox>(o, "txtOutput").Text = "操作説明書";
-					Fld<NumericUpDown>(o, "numPri").Value = 50000;
-					Click(o, "btnInsert");
-					total = Fld<Label>(o, "lblTotal").Text;
-					Click(o, "btnOK");
-				});
-				Click(f, "btnOutput");
-				Assert.Equal("100,000", pri);
-				Assert.Equal("150,000", total);
-				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				Assert.Equal(150000, c.calcOutputTotalPri("P0001"));
-				f.Close();
-			}
+			var f = Open(out c);
+			Sql(c, "INSERT INTO TOUTPUT (CPROJID, CMFLG, NOUTPUT, CMAKE, CHAVE, CDEMA, CFMT, COUTPUT) VALUES ('P0001', '1', 2, '1', '1', '0', '0', '基本設計書')");
+			f = Reopen(f, out c);
+			OnModal("frmOutput", o => {
+				pri = Fld<NumericUpDown>(o, "numPri").Value.ToString("#,##0");
+				Fld<CheckBox>(o, "ckDema").Checked = true;
+				Click(o, "btnUpdate");
+				Fld<TextBox>(o, "txtOutput").Text = "操作説明書";
+				Fld<NumericUpDown>(o, "numPri").Value = 50000;
+				Click(o, "btnInsert");
+				total = Fld<Label>(o, "lblTotal").Text;
+				Click(o, "btnOK");
+			});
+			Click(f, "btnOutput");
+			Assert.Equal("100,000", pri);
+			Assert.Equal("150,000", total);
+			f = Reopen(f, out c);
+			Assert.Equal(150000, c.calcOutputTotalPri("P0001"));
+			f.Close();
 		}
 
 		[Fact]
@@ -167,33 +168,32 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			string msg = null;
-			using(var f = Open(out c)) {
-				OnModal("frmPurchase", p => {
-					Fld<ComboBox>(p, "cmbPurchase").Text = "ノートPC";
-					Fld<CheckBox>(p, "ckBuy").Checked = true;
-					Fld<NumericUpDown>(p, "numNum").Value = 2;
-					Fld<NumericUpDown>(p, "numPurOne").Value = 150000;
-					Click(p, "btnInsert");
-					Fld<ComboBox>(p, "cmbPurchase").Text = "サーバ";
-					Fld<CheckBox>(p, "ckBuy").Checked = false;
-					Fld<NumericUpDown>(p, "numNum").Value = 1;
-					Fld<NumericUpDown>(p, "numPurOne").Value = 300000;
-					Fld<NumericUpDown>(p, "numSelOne").Value = 360000;
-					Fld<CheckBox>(p, "ckMaster").Checked = true;
-					OnMsg(s => msg = s, DialogResult.Yes);
-					Click(p, "btnInsert");
-					Click(p, "btnOK");
-				});
-				Click(f, "btnPurchase");
-				Assert.StartsWith("ライブラリに品目を新規登録します。", msg);
-				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				double own = 0, cust = 0, sel = 0;
-				c.calcPurchase("P0001", ref own, ref cust, ref sel);
-				Assert.Equal(new double[] { 300000, 300000, 360000 }, new double[] { own, cust, sel });
-				Assert.Equal("サーバ", Sql(c, "SELECT CPURCHASE FROM MPURCHASE"));
-				Assert.Equal(1, CommCls.ToInt(Sql(c, "SELECT COUNT(*) FROM TPURCHASE WHERE CPURCHASE = 'ノートPC' AND NBUY = 0")));
-				f.Close();
-			}
+			var f = Open(out c);
+			OnModal("frmPurchase", p => {
+				Fld<ComboBox>(p, "cmbPurchase").Text = "ノートPC";
+				Fld<CheckBox>(p, "ckBuy").Checked = true;
+				Fld<NumericUpDown>(p, "numNum").Value = 2;
+				Fld<NumericUpDown>(p, "numPurOne").Value = 150000;
+				Click(p, "btnInsert");
+				Fld<ComboBox>(p, "cmbPurchase").Text = "サーバ";
+				Fld<CheckBox>(p, "ckBuy").Checked = false;
+				Fld<NumericUpDown>(p, "numNum").Value = 1;
+				Fld<NumericUpDown>(p, "numPurOne").Value = 300000;
+				Fld<NumericUpDown>(p, "numSelOne").Value = 360000;
+				Fld<CheckBox>(p, "ckMaster").Checked = true;
+				OnMsg(s => msg = s, DialogResult.Yes);
+				Click(p, "btnInsert");
+				Click(p, "btnOK");
+			});
+			Click(f, "btnPurchase");
+			Assert.StartsWith("ライブラリに品目を新規登録します。", msg);
+			f = Reopen(f, out c);
+			double own = 0, cust = 0, sel = 0;
+			c.calcPurchase("P0001", ref own, ref cust, ref sel);
+			Assert.Equal(new double[] { 300000, 300000, 360000 }, new double[] { own, cust, sel });
+			Assert.Equal("サーバ", Sql(c, "SELECT CPURCHASE FROM MPURCHASE"));
+			Assert.Equal(1, CommCls.ToInt(Sql(c, "SELECT COUNT(*) FROM TPURCHASE WHERE CPURCHASE = 'ノートPC' AND NBUY = 0")));
+			f.Close();
 		}
 
 		[Fact]
@@ -201,20 +201,19 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			string msg1 = null, msg2 = null;
-			using(var f = Open(out c)) {
-				OnModal("frmPurchase", p => {
-					OnMsg(s => msg1 = s, DialogResult.OK);
-					Click(p, "btnInsert");
-					Fld<ComboBox>(p, "cmbPurchase").Text = "ノートPC";
-					OnMsg(s => msg2 = s, DialogResult.OK);
-					Click(p, "btnUpdate");
-					Click(p, "btnCancel");
-				});
-				Click(f, "btnPurchase");
-				Assert.Equal("品目が入力されていません。", msg1);
-				Assert.Equal("品目が選択されていません。", msg2);
-				f.Close();
-			}
+			var f = Open(out c);
+			OnModal("frmPurchase", p => {
+				OnMsg(s => msg1 = s, DialogResult.OK);
+				Click(p, "btnInsert");
+				Fld<ComboBox>(p, "cmbPurchase").Text = "ノートPC";
+				OnMsg(s => msg2 = s, DialogResult.OK);
+				Click(p, "btnUpdate");
+				Click(p, "btnCancel");
+			});
+			Click(f, "btnPurchase");
+			Assert.Equal("品目が入力されていません。", msg1);
+			Assert.Equal("品目が選択されていません。", msg2);
+			f.Close();
 		}
 
 		[Fact]
@@ -222,22 +221,20 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			int n = -1;
-			using(var f = Open(out c)) {
-				Sql(c, "INSERT INTO MPURCHASE (NKIND, CPURCHASE, NPURONE, NSELONE) VALUES (1, 'ライセンス', 10000, NULL)");
-				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				f.selProjFunc("P0001", null);
-				OnModal("frmPurchase", p => {
-					Fld<ComboBox>(p, "cmbPurchase").Text = "ライセンス";
-					Fld<CheckBox>(p, "ckMaster").Checked = true;
-					OnMsg(s => { }, DialogResult.No);
-					Click(p, "btnInsert");
-					n = Fld<System.Data.DataView>(p, "dvPurchase").Count;
-					Click(p, "btnOK");
-				});
-				Click(f, "btnPurchase");
-				Assert.Equal(1, n);
-				f.Close();
-			}
+			var f = Open(out c);
+			Sql(c, "INSERT INTO MPURCHASE (NKIND, CPURCHASE, NPURONE, NSELONE) VALUES (1, 'ライセンス', 10000, NULL)");
+			f = Reopen(f, out c);
+			OnModal("frmPurchase", p => {
+				Fld<ComboBox>(p, "cmbPurchase").Text = "ライセンス";
+				Fld<CheckBox>(p, "ckMaster").Checked = true;
+				OnMsg(s => { }, DialogResult.No);
+				Click(p, "btnInsert");
+				n = Fld<System.Data.DataView>(p, "dvPurchase").Count;
+				Click(p, "btnOK");
+			});
+			Click(f, "btnPurchase");
+			Assert.Equal(1, n);
+			f.Close();
 		}
 	}
 }
