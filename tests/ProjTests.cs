@@ -227,7 +227,6 @@ namespace SeldeVel.Tests
 			OnModal("frmPurchase", p => {
 				Fld<ComboBox>(p, "cmbPurchase").Text = "ライセンス";
 				Fld<CheckBox>(p, "ckMaster").Checked = true;
-				OnMsg(s => { }, DialogResult.No);
 				Click(p, "btnInsert");
 				n = Fld<System.Data.DataView>(p, "dvPurchase").Count;
 				Click(p, "btnOK");
