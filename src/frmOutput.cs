@@ -376,12 +376,6 @@ namespace SeldeVel
 			lblTotal.Text = cCom.calcOutputTotalPri(cCom.projID).ToString("#,##0");
 		}
 
-		// マスタの作成物か
-		private bool IsMaster()
-		{
-			return cm.Position >= 0 && ((DataRowView)cm.Current)["CMFLG"].ToString() == "1";
-		}
-
 		// 選択行をコントロールへ
 		private void cm_CurrentChanged(object sender, System.EventArgs e)
 		{
@@ -395,8 +389,8 @@ namespace SeldeVel
 				txtOutput.Text = r["COUTPUT"].ToString();
 				numPri.Value = getPri(r);
 				txtNote.Text = r["CNOTE"].ToString();
+				btnDelete.Enabled = r["CMFLG"].ToString() != "1";
 			}
-			btnDelete.Enabled = !IsMaster();
 		}
 
 		// 金額(金額の無いマスタの作成物はマスタの固定額と作業費に対する率から)
