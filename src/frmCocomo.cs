@@ -715,7 +715,7 @@ namespace SeldeVel
 			}
 
 			//要因変更
-			g_drv["CDRANK"]  = cmbDriver.AccessibilityObject.Value;
+			g_drv["CDRANK"]  = cmbDriver.Text;
 
 			// Both the working column (NDRANK2) and NDRANK are written here. copyReal later copies
 			// NDRANK2 over NDRANK again for every row.

@@ -195,7 +195,7 @@ namespace SeldeVel
 			} 
 			else 
 			{
-                cCom.MsgBoxErr("参照元機能が選択されていません。");
+                cCom.MsgBoxErr("参照元機能が選択されていません。", null);
 			}
 		}
 

@@ -870,19 +870,19 @@ namespace SeldeVel
 				}
 				r["CVALID"] = CommCls.BtoC(ckValid.Checked);
 				r["NNUP"] = cmbNup.SelectedValue;
-				// The accessible value is the text the combo shows. It is stored next to the code
+				// The text the combo shows is stored next to the code
 				// value.
-				r["CNUP"] = cmbNup.AccessibilityObject.Value;
+				r["CNUP"] = cmbNup.Text;
 				r["NIMP"] = cmbImp.SelectedValue;
-				r["CIMP"] = cmbImp.AccessibilityObject.Value;
+				r["CIMP"] = cmbImp.Text;
 				r["NDIF"] = cmbDif.SelectedValue;
-				r["CDIF"] = cmbDif.AccessibilityObject.Value;
+				r["CDIF"] = cmbDif.Text;
 				r["NRSK"] = cmbRsk.SelectedValue;
-				r["CRSK"] = cmbRsk.AccessibilityObject.Value;
+				r["CRSK"] = cmbRsk.Text;
 				r["NTRM"] = cmbTrm.SelectedValue;
-				r["CTRM"] = cmbTrm.AccessibilityObject.Value;
+				r["CTRM"] = cmbTrm.Text;
 				r["NLNG"] = cmbLang.SelectedValue;
-				r["CLANG"] = cmbLang.AccessibilityObject.Value;
+				r["CLANG"] = cmbLang.Text;
 				r["CSFUNC"] = txtFName.Text;;
 				r["CLFUNC"] = txtOutline.Text;
 				// The coefficient at the time of saving is stored with the row.

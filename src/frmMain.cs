@@ -370,13 +370,117 @@ namespace SeldeVel
 		#endregion
 
 		#region 機能
-		private void btnNew_Click(object sender, System.EventArgs e) {}
-		private void btnBase_Click(object sender, System.EventArgs e) {}
-		private void btnDelete_Click(object sender, System.EventArgs e) {}
-		private void btnFP_Click(object sender, System.EventArgs e) {}
-		private void btnSet_Click(object sender, System.EventArgs e) {}
-		private void cmbDataFP_SelectedIndexChanged(object sender, System.EventArgs e) {}
-		private void btnCocomo_Click(object sender, System.EventArgs e) {}
+		//機能の新規作成(選択中の機能の子、プロジェクト選択時は最上位)
+		private void btnNew_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.projID == null) {
+				return;
+			}
+			int num = cCom.lic_funcNum;
+			if(num > 0 && CommCls.ToInt(cCom.dsEst.Tables["TFUNCTION"].Compute("count(NFUNCID)", "CPROJID = '" + cCom.projID + "'")) >= num) {
+				cCom.MsgBoxErr("ライセンスで登録できる機能数(" + num.ToString() + ")に達しています。", null);
+				return;
+			}
+			string pfid = cCom.parentfuncID;
+			cCom.parentfuncID = CommCls.ToStr(cCom.funcID);
+			if(!showFuncBase(1)) {
+				cCom.parentfuncID = pfid;
+			}
+		}
+		//機能の編集
+		private void btnBase_Click(object sender, System.EventArgs e)
+		{
+			showFuncBase(2);
+		}
+		//機能の削除
+		private void btnDelete_Click(object sender, System.EventArgs e)
+		{
+			showFuncBase(3);
+		}
+		//frmFuncBaseを開き、OKならツリーと表示をやり直す
+		private bool showFuncBase(int mode)
+		{
+			if(mode != 1) {
+				if(cCom.funcRow == null) {
+					return false;
+				}
+				cCom.parentfuncID = CommCls.ToStr(cCom.funcRow["NPFUNCID"]);
+			}
+			using(frmFuncBase frm = new frmFuncBase(cCom, mode)) {
+				frm.daCharge = daCharge;
+				if(frm.ShowDialog(this) != DialogResult.OK) {
+					return false;
+				}
+				string fid = cCom.funcID;
+				if(mode == 1) {
+					fid = frm.funcid;
+				}
+				else if(mode == 3) {
+					fid = cCom.funcID = null;
+					cCom.ReLoadTable(daCocomo, "TCOCOMO");
+				}
+				mkTree();
+				selProjFunc(cCom.projID, fid);
+			}
+			return true;
+		}
+		//FPと調整要因の編集
+		private void btnFP_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.funcID == null) {
+				return;
+			}
+			if(cCom.dsEst.Tables["TFPADJ"].Select("CPROJID = '" + cCom.projID + "' AND NFUNCID = " + cCom.funcID).Length == 0) {
+				cCom.ReLoadTable(daFpAdj, "TFPADJ");
+			}
+			using(frmFP frm = new frmFP(cCom)) {
+				if(frm.ShowDialog(this) == DialogResult.OK) {
+					cCom.DaUpdate(daFP, "TFP");
+					cCom.DaUpdate(daFpAdj, "TFPADJ");
+					dispFigures();
+				}
+			}
+		}
+		//試算LOCを予想ステップ数に設定
+		private void btnSet_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.funcRow == null) {
+				return;
+			}
+			if(cCom.MsgBoxYN("試算LOC(" + cCom.LOC.ToString("#,##0") + ")を予想ステップ数に設定します。", null) == DialogResult.Yes) {
+				cCom.funcRow["NLOC"] = cCom.LOC;
+				cCom.funcRow.EndEdit();
+				if(!cCom.RowUpdate(daFunc, cCom.funcRow.Row)) {
+					cCom.funcRow.Row.RejectChanges();
+				}
+				dispFigures();
+			}
+		}
+		//データFPの分配方法(選択表示と同じ値なら何もしない)
+		private void cmbDataFP_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if(cCom.projRow == null || cmbDataFP.SelectedIndex < 0 || cmbDataFP.SelectedIndex == cCom.datafp) {
+				return;
+			}
+			cCom.projRow["NDATAFP"] = cmbDataFP.SelectedIndex;
+			cCom.projRow.EndEdit();
+			cCom.DaUpdate(daProj, "TPROJECT");
+			dispFigures();
+		}
+		//機能のCOCOMOⅡ要因係数の編集
+		private void btnCocomo_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.funcRow == null) {
+				return;
+			}
+			cCom.mkCocomo(cCom.funcID, "");
+			using(frmCocomo frm = new frmCocomo(cCom, false, CommCls.ToLong(cCom.funcRow["NLOC"]))) {
+				if(frm.ShowDialog(this) == DialogResult.OK) {
+					cCom.DaUpdate(daCocomo, "TCOCOMO");
+					dispFigures();
+				}
+			}
+		}
 		#endregion
 
 		#region プロジェクト
