@@ -564,7 +564,9 @@ namespace SeldeVel
 			// 複写元の候補はプロジェクトの他の機能
 			SqlCommand cmd = cCom.daFuncFpAdj.SelectCommand;
 			string sql = cmd.CommandText;
-			cCom.dsEst.Tables["VFUNCFPADJ"].Clear();
+			if(cCom.dsEst.Tables.Contains("VFUNCFPADJ")) {
+				cCom.dsEst.Tables["VFUNCFPADJ"].Clear();
+			}
 			cmd.CommandText += " WHERE CPROJID = @CPROJID";
 			cmd.Parameters.AddWithValue("@CPROJID", cCom.projID);
 			cCom.daFuncFpAdj.Fill(cCom.dsEst);
