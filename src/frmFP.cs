@@ -55,8 +55,8 @@ namespace SeldeVel
 		private System.ComponentModel.IContainer components;
 		private CommCls cCom;
 		// MDIVの区分ID(ファンクションの種別、複雑さ)
-		private const int MDIV_FPKIND = 20;
-		private const int MDIV_FPCOMPLEX = 21;
+		private const int MDIV_FPKIND = 6;
+		private const int MDIV_FPCOMPLEX = 7;
 		private CurrencyManager cm_f;
 		private CurrencyManager cm_a;
 		// 画面へ値を表示している間は真(行へ書き戻さない)
