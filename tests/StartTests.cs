@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Data.SqlClient;
 using Xunit;
 
 namespace SeldeVel.Tests
@@ -55,14 +54,9 @@ namespace SeldeVel.Tests
 		{
 			var c = new CommCls();
 			Assert.True(new frmLogin(c).Login("admin", "admin", sv, "", false));
-			Func<long> count = () => {
-				using(var conn = new SqlConnection(c.connstr)) {
-					conn.Open();
-					return Convert.ToInt64(new SqlCommand("select count(*) from SEXCL where NLICID = 0", conn).ExecuteScalar());
-				}
-			};
+			Func<long> count = () => Convert.ToInt64(c.RunScalar("select count(*) from SEXCL where NLICID = 0"));
 			Assert.Equal(0L, count());
-			Assert.True(c.chkLicExcl(new SqlConnection(c.connstr)));
+			Assert.True(c.chkLicExcl(c.connObj));
 			Assert.Equal(1L, count());
 			c.delLicExcl();
 			Assert.Equal(0L, count());
