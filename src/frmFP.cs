@@ -144,7 +144,6 @@ namespace SeldeVel
 			// 
 			this.dgFP.CaptionText = "ファンクション";
 			this.dgFP.DataMember = "";
-			this.dgFP.DataSource = this.dvFP;
 			this.dgFP.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dgFP.Location = new System.Drawing.Point(4, 4);
 			this.dgFP.Name = "dgFP";
@@ -154,6 +153,10 @@ namespace SeldeVel
 			this.dgFP.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
 																							 this.dataGridTableStyle1});
 			this.ttFP.SetToolTip(this.dgFP, "機能のデータファンクションとトランザクションファンクションです。");
+			// 
+			// dvFP
+			// 
+			this.dvFP.AllowNew = false;
 			// 
 			// dataGridTableStyle1
 			// 
@@ -324,7 +327,6 @@ namespace SeldeVel
 			// 
 			this.dgAdj.CaptionText = "調整要因";
 			this.dgAdj.DataMember = "";
-			this.dgAdj.DataSource = this.dvAdj;
 			this.dgAdj.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dgAdj.Location = new System.Drawing.Point(4, 214);
 			this.dgAdj.Name = "dgAdj";
@@ -388,7 +390,6 @@ namespace SeldeVel
 			this.numAdj.Name = "numAdj";
 			this.numAdj.Size = new System.Drawing.Size(48, 19);
 			this.numAdj.TabIndex = 14;
-			this.numAdj.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.ttFP.SetToolTip(this.numAdj, "選択中の調整要因の評価（0～5）");
 			this.numAdj.ValueChanged += new System.EventHandler(this.numAdj_ValueChanged);
 			// 
@@ -457,7 +458,6 @@ namespace SeldeVel
 			// 
 			// cmbRef
 			// 
-			this.cmbRef.DataSource = this.dvRef;
 			this.cmbRef.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmbRef.Location = new System.Drawing.Point(308, 342);
 			this.cmbRef.Name = "cmbRef";
@@ -561,6 +561,8 @@ namespace SeldeVel
 			dvAdj.Table = cCom.dsEst.Tables["TFPADJ"];
 			dvAdj.RowFilter = flt;
 			dvAdj.Sort = "NSORT, NKIND";
+			dgFP.SetDataBinding(dvFP, "");
+			dgAdj.SetDataBinding(dvAdj, "");
 			// 複写元の候補はプロジェクトの他の機能
 			SqlCommand cmd = cCom.daFuncFpAdj.SelectCommand;
 			string sql = cmd.CommandText;
@@ -577,6 +579,7 @@ namespace SeldeVel
 			dvRef.Sort = "CFULLNAME";
 			cmbRef.DisplayMember = "CFULLNAME";
 			cmbRef.ValueMember = "NFUNCID";
+			cmbRef.DataSource = dvRef;
 			btnRef.Enabled = dvRef.Count > 0;
 			cm_f = (CurrencyManager)BindingContext[dvFP];
 			cm_f.CurrentChanged += new System.EventHandler(this.cm_f_CurrentChanged);
@@ -628,6 +631,7 @@ namespace SeldeVel
 			r["CVALID"] = CommCls.BtoC(ckValid.Checked);
 			r["NFP"] = cCom.rdOneClm("MFPMATRIX", "NFP", "NKIND = " + r["NKIND"].ToString() + " AND NCOMPLEX = " + r["NCOMPLEX"].ToString());
 			r.EndEdit();
+			dgFP.Invalidate();
 			lblNFP.Text = r["NFP"].ToString();
 			dispFP();
 		}
@@ -642,26 +646,35 @@ namespace SeldeVel
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
 			int n = cCom.getNextNo(dvFP, "NADD");
-			DataRowView r = dvFP.AddNew();
+			DataRow r = dvFP.Table.NewRow();
 			r["CPROJID"] = cCom.projID;
 			r["NFUNCID"] = CommCls.ToInt(cCom.funcID);
 			r["NADD"] = n;
-			g_bset = true;
-			txtTitle.Text = "";
-			g_bset = false;
-			setFP(r);
-			cm_f.Position = cCom.findDVIndex(dvFP, "NADD", n);
-			getFP();
+			r["NKIND"] = cmbKind.SelectedValue;
+			r["NCOMPLEX"] = cmbComplex.SelectedValue;
+			dvFP.Table.Rows.Add(r);
+			bindFP(cCom.findDVIndex(dvFP, "NADD", n));
+			setFP(dvFP[cm_f.Position]);
 			txtTitle.Focus();
 		}
 
 		private void btnDel_Click(object sender, System.EventArgs e)
 		{
 			if(cm_f.Position >= 0 && dvFP.Count > 0) {
-				dvFP[cm_f.Position].Delete();
-				getFP();
+				int pos = cm_f.Position;
+				dvFP[pos].Delete();
+				bindFP(Math.Min(pos, dvFP.Count - 1));
 				dispFP();
 			}
+		}
+
+		//グリッドを結び直して行を選ぶ(Monoのグリッドは行の増減を反映しない)
+		private void bindFP(int pos)
+		{
+			dgFP.DataSource = null;
+			dgFP.SetDataBinding(dvFP, "");
+			cm_f.Position = pos;
+			getFP();
 		}
 
 		//選択中の調整要因の評価を表示
@@ -680,6 +693,7 @@ namespace SeldeVel
 				DataRowView r = dvAdj[cm_a.Position];
 				r["NFPADJ"] = (int)numAdj.Value;
 				r.EndEdit();
+				dgAdj.Invalidate();
 				dispFP();
 			}
 		}

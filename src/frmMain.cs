@@ -739,7 +739,11 @@ namespace SeldeVel
 			}
 			using(frmFuncBase frm = new frmFuncBase(cCom, mode)) {
 				frm.daCharge = daCharge;
-				if(frm.ShowDialog(this) != DialogResult.OK) {
+				//機能の行が増減しても一覧の選択で再表示しない
+				g_btvstart = true;
+				DialogResult ret = frm.ShowDialog(this);
+				g_btvstart = false;
+				if(ret != DialogResult.OK) {
 					return false;
 				}
 				string fid = cCom.funcID;
@@ -784,7 +788,7 @@ namespace SeldeVel
 				if(!cCom.RowUpdate(daFunc, cCom.funcRow.Row)) {
 					cCom.funcRow.Row.RejectChanges();
 				}
-				dispFigures();
+				selProjFunc(cCom.projID, cCom.funcID);
 			}
 		}
 		//データFPの分配方法(選択表示と同じ値なら何もしない)
