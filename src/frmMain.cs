@@ -392,6 +392,7 @@ namespace SeldeVel
 		{
 			g_bClearing = true;
 			tvProj.Nodes.Clear();
+			dgFunc.DataSource = null;
 			dsEst1.Clear();
 			daMConf.Fill(dsEst1);
 			cCom.getDbConf();
@@ -545,8 +546,12 @@ namespace SeldeVel
 			lblTotalLOC.Text = r == null ? "0" : (cCom.calcTotalLoc(cCom.projID) / 1000).ToString("#,##0.0");
 			lblPrice.Text = r == null ? "0" : CommCls.ToDouble(r["NPRICE"]).ToString("#,##0");
 			cmbDataFP.SelectedIndex = r == null ? -1 : cCom.datafp;
-			dvFunc.RowFilter = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
-			cm.Refresh();
+			string flt = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
+			if(dvFunc.RowFilter != flt || dgFunc.DataSource == null) {
+				dgFunc.DataSource = null;
+				dvFunc.RowFilter = flt;
+				dgFunc.SetDataBinding(dvFunc, "");
+			}
 			for(int i = 0; i < dvFunc.Count; i++) {
 				if(dvFunc[i]["NFUNCID"].ToString() == cCom.funcID) {
 					cm.Position = i;
@@ -579,8 +584,10 @@ namespace SeldeVel
 			string strSql = sqlSelectCommand20.CommandText;
 			sqlSelectCommand20.CommandText = strSql.Replace(" GROUP BY", " WHERE CPROJID = @CPROJID AND NFUNCID IN (" + (ids.Length > 0 ? ids : "NULL") + ") GROUP BY");
 			sqlSelectCommand20.Parameters.AddWithValue("@CPROJID", CommCls.ToStr(cCom.projID));
+			dgCharge.DataSource = null;
 			dsEst1.VCHARGESUM.Clear();
 			daVChargeSum.Fill(dsEst1);
+			dgCharge.SetDataBinding(dvVChargeSum, "");
 			sqlSelectCommand20.CommandText = strSql;
 			sqlSelectCommand20.Parameters.Clear();
 			lblManHour.Text = CommCls.ToDouble(dsEst1.VCHARGESUM.Compute("sum(NHOURSUMM)", "")).ToString("#,##0");

@@ -8,14 +8,15 @@ using Xunit;
 
 namespace SeldeVel.Tests
 {
-	public class MainTests
+	public class MainTests : IDisposable
 	{
 		static readonly string sv = TestDb.Server;
 
 		//P0001 に機能91(親)と92(子)、FP、担当を用意してログインし、メイン画面を開く
-		static frmMain Open(out CommCls c)
+		CommCls cc;
+		frmMain Open(out CommCls c)
 		{
-			c = new CommCls();
+			c = cc = new CommCls();
 			Assert.True(new frmLogin(c).Login("admin", "admin", sv, "", false));
 			Sql(c, "DELETE FROM SEXCL; DELETE FROM TCHARGE WHERE CPROJID = 'P0001' AND NFUNCID > 90; DELETE FROM TFUNCTION WHERE CPROJID = 'P0001' AND NFUNCID > 90;"
 				+ " INSERT INTO TFUNCTION (CPROJID, NFUNCID, NSORT, CPPROJID, NPFUNCID, CVALID, NNUP, NIMP, NDIF, NRSK, NTRM, NLNG, CSFUNC, CLFUNC, NLOUFP, NLOC)"
@@ -29,6 +30,11 @@ namespace SeldeVel.Tests
 			f.Show();
 			Application.DoEvents();
 			return f;
+		}
+		public void Dispose()
+		{
+			Sql(cc, "DELETE FROM TCHARGE WHERE CPROJID = 'P0001' AND NFUNCID > 90; DELETE FROM TFUNCTION WHERE CPROJID = 'P0001' AND NFUNCID > 90;"
+				+ " DELETE FROM TMEMBER WHERE CPROJID = 'P0001' AND CUSERID = 'admin'; DELETE FROM SEXCL");
 		}
 		static object Sql(CommCls c, string sql)
 		{
@@ -233,18 +239,13 @@ namespace SeldeVel.Tests
 			Open(out c).Close();
 			Sql(c, "INSERT INTO SEXCL (NLICID, CNAME, CUSERID, DDATE) VALUES (0, 'x', 'sato', NOW())");
 			OnModal(m => m.DialogResult = DialogResult.No);
-			try {
-				var f = new frmMain(c);
-				f.Show();
-				for(int i = 0; i < 10; i++) {
-					Application.DoEvents();
-				}
-				Assert.True(f.IsDisposed);
-				Assert.Equal("sato", Sql(c, "SELECT CUSERID FROM SEXCL"));
+			var f = new frmMain(c);
+			f.Show();
+			for(int i = 0; i < 10; i++) {
+				Application.DoEvents();
 			}
-			finally {
-				Sql(c, "DELETE FROM SEXCL");
-			}
+			Assert.True(f.IsDisposed);
+			Assert.Equal("sato", Sql(c, "SELECT CUSERID FROM SEXCL"));
 		}
 	}
 }
