@@ -422,6 +422,9 @@ namespace SeldeVel
 		}
 		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			if(!cCom.lic_excl) {
+				return;
+			}
 			cCom.svPoint();
 			cCom.projID = CommCls.ToStr(cCom.projID);
 			cCom.funcID = CommCls.ToStr(cCom.funcID);

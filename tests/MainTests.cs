@@ -34,7 +34,8 @@ namespace SeldeVel.Tests
 		public void Dispose()
 		{
 			Sql(cc, "DELETE FROM TCHARGE WHERE CPROJID = 'P0001' AND NFUNCID > 90; DELETE FROM TFUNCTION WHERE CPROJID = 'P0001' AND NFUNCID > 90;"
-				+ " DELETE FROM TMEMBER WHERE CPROJID = 'P0001' AND CUSERID = 'admin'; DELETE FROM SEXCL");
+				+ " DELETE FROM TMEMBER WHERE CPROJID = 'P0001' AND CUSERID = 'admin'; DELETE FROM SEXCL;"
+				+ " UPDATE TFUNCTION SET NHTOTAL = 0, NTOTAL = 0, NPRICE = 0, NLOCSUM = 0 WHERE CPROJID = 'P0001'");
 		}
 		static object Sql(CommCls c, string sql)
 		{
@@ -236,7 +237,10 @@ namespace SeldeVel.Tests
 		public void RefusedLicenceLockClosesWindow()
 		{
 			CommCls c;
-			Open(out c).Close();
+			using(var f0 = Open(out c)) {
+				f0.selProjFunc("P0001", null);
+				f0.Close();
+			}
 			Sql(c, "INSERT INTO SEXCL (NLICID, CNAME, CUSERID, DDATE) VALUES (0, 'x', 'sato', NOW())");
 			OnModal(m => m.DialogResult = DialogResult.No);
 			var f = new frmMain(c);
@@ -246,6 +250,8 @@ namespace SeldeVel.Tests
 			}
 			Assert.True(f.IsDisposed);
 			Assert.Equal("sato", Sql(c, "SELECT CUSERID FROM SEXCL"));
+			c.ldCur();
+			Assert.Equal("P0001", c.startProjID);
 		}
 	}
 }
