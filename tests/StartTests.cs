@@ -6,7 +6,7 @@ namespace SeldeVel.Tests
 {
 	public class StartTests
 	{
-		static readonly string sv = "127.0.0.1," + (Environment.GetEnvironmentVariable("EST_PORT") ?? "3306");
+		static readonly string sv = TestDb.Server;
 		static readonly string licFile = Path.Combine(Path.GetDirectoryName(typeof(CommCls).Assembly.Location), "SeldeVel.lic");
 
 		[Fact]
