@@ -391,7 +391,6 @@ namespace SeldeVel
 		private void ldData()
 		{
 			g_bClearing = true;
-			tvProj.Nodes.Clear();
 			dgFunc.DataSource = null;
 			dsEst1.Clear();
 			daMConf.Fill(dsEst1);
@@ -482,7 +481,7 @@ namespace SeldeVel
 		public void selProjFunc(string projID, string funcID)
 		{
 			TreeNode nd = fndNode(tvProj.Nodes, projID, false);
-			if(nd != null && !CommCls.IsNull(funcID) && funcID.Length > 0) {
+			if(nd != null && !string.IsNullOrEmpty(funcID)) {
 				nd = fndNode(nd.Nodes, funcID, true) ?? nd;
 			}
 			g_btvstart = true;
