@@ -361,7 +361,7 @@ namespace SeldeVel
 		{
 			sqlConn.ConnectionString = cCom.connstr;
 			if(!cCom.chkLicExcl(sqlConn)) {
-				Close();
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 			cCom.dsEst = dsEst1;
@@ -391,9 +391,8 @@ namespace SeldeVel
 		private void ldData()
 		{
 			g_bClearing = true;
-			tvProj.Nodes.Clear();
+			dgFunc.DataSource = null;
 			dsEst1.Clear();
-			g_bClearing = false;
 			daMConf.Fill(dsEst1);
 			cCom.getDbConf();
 			SqlDataAdapter[] das = {daDiv, daLang, daCust, daGrp, daUser, daMPhase, daMMilestone, daMOutput,
@@ -414,6 +413,7 @@ namespace SeldeVel
 			spUser.Text = cCom.username;
 			dispFuncSum();
 			mkTree();
+			g_bClearing = false;
 		}
 		private void frmMain_Move(object sender, System.EventArgs e)
 		{
@@ -421,6 +421,9 @@ namespace SeldeVel
 		}
 		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			if(!cCom.lic_excl) {
+				return;
+			}
 			cCom.svPoint();
 			cCom.projID = CommCls.ToStr(cCom.projID);
 			cCom.funcID = CommCls.ToStr(cCom.funcID);
@@ -478,7 +481,7 @@ namespace SeldeVel
 		public void selProjFunc(string projID, string funcID)
 		{
 			TreeNode nd = fndNode(tvProj.Nodes, projID, false);
-			if(nd != null && !CommCls.IsNull(funcID) && funcID.Length > 0) {
+			if(nd != null && !string.IsNullOrEmpty(funcID)) {
 				nd = fndNode(nd.Nodes, funcID, true) ?? nd;
 			}
 			g_btvstart = true;
@@ -494,7 +497,7 @@ namespace SeldeVel
 		}
 		private void cm_CurrentChanged(object sender, System.EventArgs e)
 		{
-			if(!g_btvstart && cm.Position >= 0) {
+			if(!g_btvstart && !g_bClearing && cm.Position >= 0) {
 				selProjFunc(cCom.projID, ((DataRowView)cm.Current)["NFUNCID"].ToString());
 			}
 		}
@@ -545,8 +548,12 @@ namespace SeldeVel
 			lblTotalLOC.Text = r == null ? "0" : (cCom.calcTotalLoc(cCom.projID) / 1000).ToString("#,##0.0");
 			lblPrice.Text = r == null ? "0" : CommCls.ToDouble(r["NPRICE"]).ToString("#,##0");
 			cmbDataFP.SelectedIndex = r == null ? -1 : cCom.datafp;
-			dvFunc.RowFilter = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
-			cm.Refresh();
+			string flt = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
+			if(dvFunc.RowFilter != flt || dgFunc.DataSource == null) {
+				dgFunc.DataSource = null;
+				dvFunc.RowFilter = flt;
+				dgFunc.SetDataBinding(dvFunc, "");
+			}
 			for(int i = 0; i < dvFunc.Count; i++) {
 				if(dvFunc[i]["NFUNCID"].ToString() == cCom.funcID) {
 					cm.Position = i;
@@ -579,8 +586,10 @@ namespace SeldeVel
 			string strSql = sqlSelectCommand20.CommandText;
 			sqlSelectCommand20.CommandText = strSql.Replace(" GROUP BY", " WHERE CPROJID = @CPROJID AND NFUNCID IN (" + (ids.Length > 0 ? ids : "NULL") + ") GROUP BY");
 			sqlSelectCommand20.Parameters.AddWithValue("@CPROJID", CommCls.ToStr(cCom.projID));
+			dgCharge.DataSource = null;
 			dsEst1.VCHARGESUM.Clear();
 			daVChargeSum.Fill(dsEst1);
+			dgCharge.SetDataBinding(dvVChargeSum, "");
 			sqlSelectCommand20.CommandText = strSql;
 			sqlSelectCommand20.Parameters.Clear();
 			lblManHour.Text = CommCls.ToDouble(dsEst1.VCHARGESUM.Compute("sum(NHOURSUMM)", "")).ToString("#,##0");
@@ -689,7 +698,7 @@ namespace SeldeVel
 		}
 		private void mnHelpVer_Click(object sender, System.EventArgs e)
 		{
-			string s = "ＳＥエストpro\r\n\r\nプログラム : " + Application.ProductVersion;
+			string s = "ＳＥエストpro\r\n\r\nプログラム : " + GetType().Assembly.GetName().Version;
 			s += "\r\nデータベース : " + cCom.dbVerMajor + "." + cCom.dbVerMinor;
 			s += "\r\n使用許諾 : " + cCom.lic_username + " (" + cCom.lic_company + ")";
 			cCom.MsgBoxInfo(s, "バージョン情報");
