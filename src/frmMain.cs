@@ -764,6 +764,7 @@ namespace SeldeVel
 					cCom.ReLoadTable(daCocomo, "TCOCOMO");
 				}
 				mkTree();
+				dgFunc.DataSource = null;
 				selProjFunc(cCom.projID, fid);
 			}
 			return true;
@@ -797,6 +798,7 @@ namespace SeldeVel
 				if(!cCom.RowUpdate(daFunc, cCom.funcRow.Row)) {
 					cCom.funcRow.Row.RejectChanges();
 				}
+				dgFunc.DataSource = null;
 				selProjFunc(cCom.projID, cCom.funcID);
 			}
 		}
