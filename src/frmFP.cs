@@ -631,7 +631,6 @@ namespace SeldeVel
 			r["CVALID"] = CommCls.BtoC(ckValid.Checked);
 			r["NFP"] = cCom.rdOneClm("MFPMATRIX", "NFP", "NKIND = " + r["NKIND"].ToString() + " AND NCOMPLEX = " + r["NCOMPLEX"].ToString());
 			r.EndEdit();
-			dgFP.Invalidate();
 			lblNFP.Text = r["NFP"].ToString();
 			dispFP();
 		}
@@ -693,7 +692,6 @@ namespace SeldeVel
 				DataRowView r = dvAdj[cm_a.Position];
 				r["NFPADJ"] = (int)numAdj.Value;
 				r.EndEdit();
-				dgAdj.Invalidate();
 				dispFP();
 			}
 		}
@@ -707,9 +705,11 @@ namespace SeldeVel
 			dispFP();
 		}
 
-		//未調整FP、調整係数、調整済FPの表示
+		//未調整FP、調整係数、調整済FPの表示(Monoのグリッドは値の変更を描き直さない)
 		private void dispFP()
 		{
+			dgFP.Invalidate();
+			dgAdj.Invalidate();
 			double ufp = CommCls.ToDouble(dvFP.Table.Compute("sum(NFP)", dvFP.RowFilter + " AND CVALID = '0'"));
 			double adj = cCom.calcFpAdj(dvAdj.Table, cCom.funcID);
 			lblUFP.Text = ufp.ToString("#,##0");
