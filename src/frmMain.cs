@@ -361,7 +361,7 @@ namespace SeldeVel
 		{
 			sqlConn.ConnectionString = cCom.connstr;
 			if(!cCom.chkLicExcl(sqlConn)) {
-				Close();
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 			cCom.dsEst = dsEst1;
@@ -391,9 +391,8 @@ namespace SeldeVel
 		private void ldData()
 		{
 			g_bClearing = true;
-			tvProj.Nodes.Clear();
+			dgFunc.DataSource = null;
 			dsEst1.Clear();
-			g_bClearing = false;
 			daMConf.Fill(dsEst1);
 			cCom.getDbConf();
 			SqlDataAdapter[] das = {daDiv, daLang, daCust, daGrp, daUser, daMPhase, daMMilestone, daMOutput,
@@ -414,6 +413,7 @@ namespace SeldeVel
 			spUser.Text = cCom.username;
 			dispFuncSum();
 			mkTree();
+			g_bClearing = false;
 		}
 		private void frmMain_Move(object sender, System.EventArgs e)
 		{
@@ -421,6 +421,9 @@ namespace SeldeVel
 		}
 		private void frmMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			if(!cCom.lic_excl) {
+				return;
+			}
 			cCom.svPoint();
 			cCom.projID = CommCls.ToStr(cCom.projID);
 			cCom.funcID = CommCls.ToStr(cCom.funcID);
@@ -478,7 +481,7 @@ namespace SeldeVel
 		public void selProjFunc(string projID, string funcID)
 		{
 			TreeNode nd = fndNode(tvProj.Nodes, projID, false);
-			if(nd != null && !CommCls.IsNull(funcID) && funcID.Length > 0) {
+			if(nd != null && !string.IsNullOrEmpty(funcID)) {
 				nd = fndNode(nd.Nodes, funcID, true) ?? nd;
 			}
 			g_btvstart = true;
@@ -494,7 +497,7 @@ namespace SeldeVel
 		}
 		private void cm_CurrentChanged(object sender, System.EventArgs e)
 		{
-			if(!g_btvstart && cm.Position >= 0) {
+			if(!g_btvstart && !g_bClearing && cm.Position >= 0) {
 				selProjFunc(cCom.projID, ((DataRowView)cm.Current)["NFUNCID"].ToString());
 			}
 		}
@@ -545,8 +548,12 @@ namespace SeldeVel
 			lblTotalLOC.Text = r == null ? "0" : (cCom.calcTotalLoc(cCom.projID) / 1000).ToString("#,##0.0");
 			lblPrice.Text = r == null ? "0" : CommCls.ToDouble(r["NPRICE"]).ToString("#,##0");
 			cmbDataFP.SelectedIndex = r == null ? -1 : cCom.datafp;
-			dvFunc.RowFilter = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
-			cm.Refresh();
+			string flt = r == null ? "CPROJID is NULL" : "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
+			if(dvFunc.RowFilter != flt || dgFunc.DataSource == null) {
+				dgFunc.DataSource = null;
+				dvFunc.RowFilter = flt;
+				dgFunc.SetDataBinding(dvFunc, "");
+			}
 			for(int i = 0; i < dvFunc.Count; i++) {
 				if(dvFunc[i]["NFUNCID"].ToString() == cCom.funcID) {
 					cm.Position = i;
@@ -579,8 +586,10 @@ namespace SeldeVel
 			string strSql = sqlSelectCommand20.CommandText;
 			sqlSelectCommand20.CommandText = strSql.Replace(" GROUP BY", " WHERE CPROJID = @CPROJID AND NFUNCID IN (" + (ids.Length > 0 ? ids : "NULL") + ") GROUP BY");
 			sqlSelectCommand20.Parameters.AddWithValue("@CPROJID", CommCls.ToStr(cCom.projID));
+			dgCharge.DataSource = null;
 			dsEst1.VCHARGESUM.Clear();
 			daVChargeSum.Fill(dsEst1);
+			dgCharge.SetDataBinding(dvVChargeSum, "");
 			sqlSelectCommand20.CommandText = strSql;
 			sqlSelectCommand20.Parameters.Clear();
 			lblManHour.Text = CommCls.ToDouble(dsEst1.VCHARGESUM.Compute("sum(NHOURSUMM)", "")).ToString("#,##0");
@@ -689,7 +698,7 @@ namespace SeldeVel
 		}
 		private void mnHelpVer_Click(object sender, System.EventArgs e)
 		{
-			string s = "ＳＥエストpro\r\n\r\nプログラム : " + Application.ProductVersion;
+			string s = "ＳＥエストpro\r\n\r\nプログラム : " + GetType().Assembly.GetName().Version;
 			s += "\r\nデータベース : " + cCom.dbVerMajor + "." + cCom.dbVerMinor;
 			s += "\r\n使用許諾 : " + cCom.lic_username + " (" + cCom.lic_company + ")";
 			cCom.MsgBoxInfo(s, "バージョン情報");
@@ -701,13 +710,123 @@ namespace SeldeVel
 		#endregion
 
 		#region 機能
-		private void btnNew_Click(object sender, System.EventArgs e) {}
-		private void btnBase_Click(object sender, System.EventArgs e) {}
-		private void btnDelete_Click(object sender, System.EventArgs e) {}
-		private void btnFP_Click(object sender, System.EventArgs e) {}
-		private void btnSet_Click(object sender, System.EventArgs e) {}
-		private void cmbDataFP_SelectedIndexChanged(object sender, System.EventArgs e) {}
-		private void btnCocomo_Click(object sender, System.EventArgs e) {}
+		//機能の新規作成(選択中の機能の子、プロジェクト選択時は最上位)
+		private void btnNew_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.projID == null) {
+				return;
+			}
+			int num = cCom.lic_funcNum;
+			if(num > 0 && CommCls.ToInt(cCom.dsEst.Tables["TFUNCTION"].Compute("count(NFUNCID)", "CPROJID = '" + cCom.projID + "'")) >= num) {
+				cCom.MsgBoxErr("ライセンスで登録できる機能数(" + num.ToString() + ")に達しています。", null);
+				return;
+			}
+			string pfid = cCom.parentfuncID;
+			cCom.parentfuncID = CommCls.ToStr(cCom.funcID);
+			if(!showFuncBase(1)) {
+				cCom.parentfuncID = pfid;
+			}
+		}
+		//機能の編集
+		private void btnBase_Click(object sender, System.EventArgs e)
+		{
+			showFuncBase(2);
+		}
+		//機能の削除
+		private void btnDelete_Click(object sender, System.EventArgs e)
+		{
+			showFuncBase(3);
+		}
+		//frmFuncBaseを開き、OKならツリーと表示をやり直す
+		private bool showFuncBase(int mode)
+		{
+			if(mode != 1) {
+				if(cCom.funcRow == null) {
+					return false;
+				}
+				cCom.parentfuncID = CommCls.ToStr(cCom.funcRow["NPFUNCID"]);
+			}
+			using(frmFuncBase frm = new frmFuncBase(cCom, mode)) {
+				frm.daCharge = daCharge;
+				//機能の行が増減しても一覧の選択で再表示しない
+				g_btvstart = true;
+				DialogResult ret = frm.ShowDialog(this);
+				g_btvstart = false;
+				if(ret != DialogResult.OK) {
+					return false;
+				}
+				string fid = cCom.funcID;
+				if(mode == 1) {
+					fid = frm.funcid;
+				}
+				else if(mode == 3) {
+					fid = cCom.funcID = null;
+					cCom.ReLoadTable(daCocomo, "TCOCOMO");
+				}
+				mkTree();
+				dgFunc.DataSource = null;
+				selProjFunc(cCom.projID, fid);
+			}
+			return true;
+		}
+		//FPと調整要因の編集
+		private void btnFP_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.funcID == null) {
+				return;
+			}
+			if(cCom.dsEst.Tables["TFPADJ"].Select("CPROJID = '" + cCom.projID + "' AND NFUNCID = " + cCom.funcID).Length == 0) {
+				cCom.ReLoadTable(daFpAdj, "TFPADJ");
+			}
+			using(frmFP frm = new frmFP(cCom)) {
+				if(frm.ShowDialog(this) == DialogResult.OK) {
+					cCom.DaUpdate(daFP, "TFP");
+					cCom.DaUpdate(daFpAdj, "TFPADJ");
+					dispFigures();
+				}
+			}
+		}
+		//試算LOCを予想ステップ数に設定
+		private void btnSet_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.funcRow == null) {
+				return;
+			}
+			if(cCom.MsgBoxYN("試算LOC(" + cCom.LOC.ToString("#,##0") + ")を予想ステップ数に設定します。", null) == DialogResult.Yes) {
+				cCom.funcRow["NLOC"] = cCom.LOC;
+				cCom.funcRow.EndEdit();
+				if(!cCom.RowUpdate(daFunc, cCom.funcRow.Row)) {
+					cCom.funcRow.Row.RejectChanges();
+				}
+				dgFunc.DataSource = null;
+				selProjFunc(cCom.projID, cCom.funcID);
+			}
+		}
+		//データFPの分配方法(選択表示と同じ値なら何もしない)
+		private void cmbDataFP_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if(cCom.projRow == null || cmbDataFP.SelectedIndex < 0 || cmbDataFP.SelectedIndex == cCom.datafp) {
+				return;
+			}
+			cCom.projRow["NDATAFP"] = cmbDataFP.SelectedIndex;
+			cCom.projRow.EndEdit();
+			cCom.DaUpdate(daProj, "TPROJECT");
+			dispFigures();
+		}
+		//機能のCOCOMOⅡ要因係数の編集
+		private void btnCocomo_Click(object sender, System.EventArgs e)
+		{
+			if(cCom.funcRow == null) {
+				return;
+			}
+			cCom.mkCocomo(cCom.funcID, "");
+			using(frmCocomo frm = new frmCocomo(cCom, false, CommCls.ToLong(cCom.funcRow["NLOC"]))) {
+				if(frm.ShowDialog(this) == DialogResult.OK) {
+					cCom.DaUpdate(daCocomo, "TCOCOMO");
+					dispFigures();
+				}
+			}
+		}
 		#endregion
 
 		#region プロジェクト
