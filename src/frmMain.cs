@@ -856,7 +856,6 @@ namespace SeldeVel
 			using(frmOutput f = new frmOutput(cCom)) {
 				if(f.ShowDialog() == DialogResult.OK) {
 					cCom.DaUpdate(daOutput, "TOUTPUT");
-					dispFigures();
 				}
 			}
 		}
@@ -867,7 +866,6 @@ namespace SeldeVel
 				if(f.ShowDialog() == DialogResult.OK) {
 					cCom.DaUpdate(daMPurchase, "MPURCHASE");
 					cCom.DaUpdate(daPurchase, "TPURCHASE");
-					dispFigures();
 				}
 			}
 		}
