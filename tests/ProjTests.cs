@@ -62,13 +62,21 @@ namespace SeldeVel.Tests
 			};
 			t.Start();
 		}
-		//メッセージボックスの文を控えて閉じる
-		static void OnMsg(Action<string> got, DialogResult ret)
+		//止めるまで、出たメッセージボックスの文を msgs に控えて ret で閉じる
+		static Timer OnMsgs(System.Collections.Generic.List<string> msgs, DialogResult ret)
 		{
-			OnModal("MessageBoxForm", m => {
-				got((string)m.GetType().GetField("msgbox_text", bf).GetValue(m));
-				m.DialogResult = ret;
-			});
+			var t = new Timer { Interval = 100 };
+			t.Tick += (s, e) => {
+				foreach(Form m in Application.OpenForms) {
+					if(m.GetType().Name == "MessageBoxForm" && m.Visible) {
+						msgs.Add(((string)m.GetType().GetField("msgbox_text", bf).GetValue(m)).Split('\n')[0]);
+						m.DialogResult = ret;
+						return;
+					}
+				}
+			};
+			t.Start();
+			return t;
 		}
 
 		[Fact]
@@ -167,8 +175,9 @@ namespace SeldeVel.Tests
 		public void PurchasesOwnAndCustomerIntoLibrary()
 		{
 			CommCls c;
-			string msg = null;
+			var msgs = new System.Collections.Generic.List<string>();
 			var f = Open(out c);
+			var t = OnMsgs(msgs, DialogResult.Yes);
 			OnModal("frmPurchase", p => {
 				Fld<ComboBox>(p, "cmbPurchase").Text = "ノートPC";
 				Fld<CheckBox>(p, "ckBuy").Checked = true;
@@ -181,12 +190,12 @@ namespace SeldeVel.Tests
 				Fld<NumericUpDown>(p, "numPurOne").Value = 300000;
 				Fld<NumericUpDown>(p, "numSelOne").Value = 360000;
 				Fld<CheckBox>(p, "ckMaster").Checked = true;
-				OnMsg(s => msg = s, DialogResult.Yes);
 				Click(p, "btnInsert");
 				Click(p, "btnOK");
 			});
 			Click(f, "btnPurchase");
-			Assert.StartsWith("ライブラリに品目を新規登録します。", msg);
+			t.Stop();
+			Assert.Equal(new[] { "ライブラリに品目を新規登録します。" }, msgs);
 			f = Reopen(f, out c);
 			double own = 0, cust = 0, sel = 0;
 			c.calcPurchase("P0001", ref own, ref cust, ref sel);
@@ -200,19 +209,18 @@ namespace SeldeVel.Tests
 		public void PurchaseRefusesEmptyNameAndUpdateOnEmptyList()
 		{
 			CommCls c;
-			string msg1 = null, msg2 = null;
+			var msgs = new System.Collections.Generic.List<string>();
 			var f = Open(out c);
+			var t = OnMsgs(msgs, DialogResult.OK);
 			OnModal("frmPurchase", p => {
-				OnMsg(s => msg1 = s, DialogResult.OK);
 				Click(p, "btnInsert");
 				Fld<ComboBox>(p, "cmbPurchase").Text = "ノートPC";
-				OnMsg(s => msg2 = s, DialogResult.OK);
 				Click(p, "btnUpdate");
 				Click(p, "btnCancel");
 			});
 			Click(f, "btnPurchase");
-			Assert.Equal("品目が入力されていません。", msg1);
-			Assert.Equal("品目が選択されていません。", msg2);
+			t.Stop();
+			Assert.Equal(new[] { "品目が入力されていません。", "品目が選択されていません。" }, msgs);
 			f.Close();
 		}
 
