@@ -8,18 +8,19 @@ using Xunit;
 
 namespace SeldeVel.Tests
 {
-	public class MainTests
+	public class MainTests : IDisposable
 	{
-		static readonly string sv = "127.0.0.1," + (Environment.GetEnvironmentVariable("EST_PORT") ?? "3306");
+		static readonly string sv = TestDb.Server;
 
 		//P0001 に機能91(親)と92(子)、FP、担当を用意してログインし、メイン画面を開く
-		static frmMain Open(out CommCls c)
+		CommCls cc;
+		frmMain Open(out CommCls c)
 		{
-			c = new CommCls();
+			c = cc = new CommCls();
 			Assert.True(new frmLogin(c).Login("admin", "admin", sv, "", false));
 			Sql(c, "DELETE FROM SEXCL; DELETE FROM TCHARGE WHERE CPROJID = 'P0001' AND NFUNCID > 90; DELETE FROM TFUNCTION WHERE CPROJID = 'P0001' AND NFUNCID > 90;"
 				+ " INSERT INTO TFUNCTION (CPROJID, NFUNCID, NSORT, CPPROJID, NPFUNCID, CVALID, NNUP, NIMP, NDIF, NRSK, NTRM, NLNG, CSFUNC, CLFUNC, NLOUFP, NLOC)"
-				+ " VALUES ('P0001', 91, 91, NULL, NULL, '0', 1, 2, 2, 2, 2, 1, '受注管理', '受注の全体', 50, 3000), ('P0001', 92, 92, 'P0001', 91, '0', 1, 2, 2, 2, 2, 1, '受注登録', '受注を登録する', 50, 1500);"
+				+ " VALUES ('P0001', 91, 91, NULL, NULL, '0', 1, 2, 2, 2, 2, 1, '試験管理', '受注の全体', 50, 3000), ('P0001', 92, 92, 'P0001', 91, '0', 1, 2, 2, 2, 2, 1, '試験登録', '受注を登録する', 50, 1500);"
 				+ " INSERT INTO TFP (CPROJID, NFUNCID, NADD, CVALID, CTITLE, NKIND, NCOMPLEX) VALUES ('P0001', 91, 1, '0', '受注', 3, 1), ('P0001', 92, 1, '0', '入力', 3, 2);"
 				+ " INSERT IGNORE INTO TMEMBER VALUES ('P0001', 'admin', 1, 1, 0, 3000, 100, 0);"
 				+ " INSERT INTO TCHARGE (CPROJID, NFUNCID, NPHASE, CUSERID, NSORT, NHOUR) VALUES ('P0001', 92, 1, 'admin', 1, 10)");
@@ -29,6 +30,12 @@ namespace SeldeVel.Tests
 			f.Show();
 			Application.DoEvents();
 			return f;
+		}
+		public void Dispose()
+		{
+			Sql(cc, "DELETE FROM TCHARGE WHERE CPROJID = 'P0001' AND NFUNCID > 90; DELETE FROM TFUNCTION WHERE CPROJID = 'P0001' AND NFUNCID > 90;"
+				+ " DELETE FROM TMEMBER WHERE CPROJID = 'P0001' AND CUSERID = 'admin'; DELETE FROM SEXCL;"
+				+ " UPDATE TFUNCTION SET NHTOTAL = 0, NTOTAL = 0, NPRICE = 0, NLOCSUM = 0 WHERE CPROJID = 'P0001'");
 		}
 		static object Sql(CommCls c, string sql)
 		{
@@ -70,7 +77,7 @@ namespace SeldeVel.Tests
 			using(var f = Open(out c)) {
 				TreeNode pn = Fld<TreeView>(f, "tvProj").Nodes[0];
 				Assert.Equal("P0001 サンプルプロジェクト", pn.Text);
-				Assert.Equal("受注登録", Node(f, "受注管理").Nodes[0].Text);
+				Assert.Equal("試験登録", Node(f, "試験管理").Nodes[0].Text);
 				Assert.Equal(sv, Fld<StatusBarPanel>(f, "spServer").Text);
 				Assert.Equal(c.username, Fld<StatusBarPanel>(f, "spUser").Text);
 				f.Close();
@@ -82,11 +89,11 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			using(var f = Open(out c)) {
-				Fld<TreeView>(f, "tvProj").SelectedNode = Node(f, "受注管理").Nodes[0];
+				Fld<TreeView>(f, "tvProj").SelectedNode = Node(f, "試験管理").Nodes[0];
 				Assert.Equal("P0001", c.projID);
 				Assert.Equal("92", c.funcID);
 				Assert.Equal("91", c.parentfuncID);
-				Assert.Equal("受注登録", c.funcName);
+				Assert.Equal("試験登録", c.funcName);
 				Assert.Equal("G02", Txt(f, "lblMainGrpID"));
 				Assert.Equal(Fld<DataView>(f, "dvFunc").Count, CommCls.ToInt(Sql(c, "SELECT COUNT(*) FROM TFUNCTION WHERE CPROJID = 'P0001'")));
 				double kstep = CommCls.ToDouble(Sql(c, "SELECT SUM(NLOC) FROM TFUNCTION WHERE CPROJID = 'P0001' AND CVALID = '0'")) / 1000;
@@ -124,11 +131,11 @@ namespace SeldeVel.Tests
 			CommCls c;
 			using(var f = Open(out c)) {
 				f.selProjFunc("P0001", "92");
-				Sql(c, "UPDATE TFUNCTION SET CSFUNC = '受注入力' WHERE CPROJID = 'P0001' AND NFUNCID = 92");
+				Sql(c, "UPDATE TFUNCTION SET CSFUNC = '試験入力' WHERE CPROJID = 'P0001' AND NFUNCID = 92");
 				Fld<MenuItem>(f, "mnFileReload").PerformClick();
-				Assert.Equal("受注入力", Node(f, "受注管理").Nodes[0].Text);
+				Assert.Equal("試験入力", Node(f, "試験管理").Nodes[0].Text);
 				Assert.Equal("92", c.funcID);
-				Assert.Equal("受注管理 - 受注入力", Txt(f, "lblFuncName"));
+				Assert.Equal("試験管理 - 試験入力", Txt(f, "lblFuncName"));
 				f.Close();
 			}
 		}
@@ -188,7 +195,7 @@ namespace SeldeVel.Tests
 				f.Close();
 			}
 			Assert.Contains("データベース : " + c.dbVerMajor + "." + c.dbVerMinor, msg);
-			Assert.Contains(Application.ProductVersion, msg);
+			Assert.Contains(typeof(frmMain).Assembly.GetName().Version.ToString(), msg);
 		}
 
 		[Fact]
@@ -220,10 +227,31 @@ namespace SeldeVel.Tests
 				});
 				Fld<MenuItem>(f, "mnFileRelogin").PerformClick();
 				Assert.Null(c.projID);
-				Assert.Equal("受注管理", Node(f, "受注管理").Text);
+				Assert.Equal("試験管理", Node(f, "試験管理").Text);
 				Assert.Equal(1, CommCls.ToInt(Sql(c, "SELECT COUNT(*) FROM SEXCL")));
 				f.Close();
 			}
+		}
+
+		[Fact]
+		public void RefusedLicenceLockClosesWindow()
+		{
+			CommCls c;
+			using(var f0 = Open(out c)) {
+				f0.selProjFunc("P0001", null);
+				f0.Close();
+			}
+			Sql(c, "INSERT INTO SEXCL (NLICID, CNAME, CUSERID, DDATE) VALUES (0, 'x', 'sato', NOW())");
+			OnModal(m => m.DialogResult = DialogResult.No);
+			var f = new frmMain(c);
+			f.Show();
+			for(int i = 0; i < 10; i++) {
+				Application.DoEvents();
+			}
+			Assert.True(f.IsDisposed);
+			Assert.Equal("sato", Sql(c, "SELECT CUSERID FROM SEXCL"));
+			c.ldCur();
+			Assert.Equal("P0001", c.startProjID);
 		}
 	}
 }
