@@ -849,10 +849,10 @@ namespace SeldeVel {
 				if(IsNull(cmb.AccessibilityObject)) {
 					bret = false;
 				}
-				else if(IsNull(cmb.AccessibilityObject.Value)) {
+				else if(IsNull(cmb.Text)) {
 					bret = false;
 				}
-				else if(cmb.AccessibilityObject.Value.Length == 0) {
+				else if(cmb.Text.Length == 0) {
 					bret = false;
 				}
 			}
@@ -906,7 +906,7 @@ namespace SeldeVel {
 				RegistryKey reg = Registry.CurrentUser.OpenSubKey(REG_ROOT + subkey);
 				if(reg != null) {
 					try {
-						ret = reg.GetValue(valname);
+						ret = reg.GetValue(valname, defval);
 					}
 					catch (NullReferenceException) {	//キーがあっても値が存在しないと例外発生
 					}
