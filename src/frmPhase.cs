@@ -1010,7 +1010,8 @@ namespace SeldeVel
 			{
 				int phase;
 				// The next NPHASE is taken after AddNew so the numbering already counts the
-				// pending row in the view.
+				// pending row in the view. The grid is unbound meanwhile (Mono, as in Load).
+				dgPhase.DataSource = null;
 				DataRowView r = dvPhase.AddNew();
 				phase = cCom.getNextNo(dvPhase,"NPHASE");
 				if(setDRV(r, phase))
@@ -1026,6 +1027,8 @@ namespace SeldeVel
 					// again by NPHASE to keep it selected.
 					cm.Position = cCom.findDVIndex(dvPhase,"NPHASE",g_nphase);
 				}
+				dgPhase.DataSource = dvPhase;
+				dgPhase.CurrentRowIndex = cm.Position;
 			}
 		}
 		/// <summary>
@@ -1077,8 +1080,15 @@ namespace SeldeVel
 			// and its milestones are deleted; this must happen before the phase row is deleted so
 			// the update order in DbUpdate saves them first.
 			delRelation(phase);
+			// Unbound meanwhile: under Mono the grid would keep a current row past the end.
+			dgPhase.DataSource = null;
 			r.Delete();
 			DbUpdate((int)Mode.ctDelete);
+			dgPhase.DataSource = dvPhase;
+			if(cm.Position>=0)
+			{
+				dgPhase.CurrentRowIndex = cm.Position;
+			}
 			printRatioAll();
 		}
 		/// <summary>
