@@ -21,6 +21,8 @@ namespace SeldeVel
 			numObj.Maximum = maxNum;
 			// Stays hidden until Edit positions it over a visible cell.
 			numObj.Visible = false;
+			// Typing starts an edit too, before the typed number becomes Value.
+			numObj.TextChanged += new EventHandler(numObj_ValueChanged);
 		}
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum)
 		{
@@ -118,7 +120,8 @@ namespace SeldeVel
 				bEditing = false;
 				try 
 				{
-					SetColumnValueAtRow(dataSource, rowNum, numObj.Value);
+					// The text as typed (under Mono it may not have become Value yet), kept in range.
+					SetColumnValueAtRow(dataSource, rowNum, Math.Min(numObj.Maximum, Math.Max(numObj.Minimum, decimal.Parse(numObj.Text))));
 				}
 				catch (Exception )
 				{

@@ -174,6 +174,7 @@ namespace SeldeVel
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
+			dgHour.EndEdit(dgHour.TableStyles[0].GridColumnStyles[dgHour.CurrentCell.ColumnNumber], dgHour.CurrentRowIndex, false);
 			BindingContext[dvHour].EndCurrentEdit();
 			foreach(DataRow r in dvHour.Table.Rows)
 			{

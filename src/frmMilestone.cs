@@ -201,6 +201,7 @@ namespace SeldeVel
 		}
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
+			dgMS.EndEdit(dgMS.TableStyles[0].GridColumnStyles[dgMS.CurrentCell.ColumnNumber], dgMS.CurrentRowIndex, false);
 			BindingContext[dvMS].EndCurrentEdit();
 			DialogResult = DialogResult.OK;
 			Close();
