@@ -102,6 +102,12 @@ namespace SeldeVel.Tests
 			((DateTimePicker)Fld(f, "dtpDateE")).Value = new DateTime(2027, 1, 8 + type * 7);
 			Click(f, "btnInsert");
 		}
+		// Types a number into a cell's spin box as a user does.
+		static void Type(DataGrid g, int row, int col, string text)
+		{
+			g.CurrentCell = new DataGridCell(row, col);
+			((NumericUpDown)Fld(g.TableStyles[0].GridColumnStyles[col], "numObj")).Text = text;
+		}
 		static void Select(frmPhase f, int row)
 		{
 			((CurrencyManager)Fld(f, "cm")).Position = row;
@@ -189,10 +195,9 @@ namespace SeldeVel.Tests
 			});
 			Press("btnSchedule");
 			When<frmCharge>(f => {
-				DataTable t = ((DataView)Fld(f, "dvHour")).Table;
-				t.Rows[0]["H0"] = 8;
-				t.Rows[1]["H0"] = 12;
-				t.Rows[1]["H1"] = 5;
+				Type((DataGrid)Fld(f, "dgHour"), 0, 1, "8");
+				Type((DataGrid)Fld(f, "dgHour"), 1, 1, "12");
+				Type((DataGrid)Fld(f, "dgHour"), 1, 2, "5");
 				Click(f, "btnOK");
 			});
 			Press("btnEst");
