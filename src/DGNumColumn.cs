@@ -86,7 +86,7 @@ namespace SeldeVel
 			{
 				iValue = int.Parse(obj.ToString());
 			}
-			// The value is loaded before the handler is attached, so it does not count as an edit.
+			// Loading the value raises TextChanged, so Commit writes it back unchanged.
 			// A stored number outside Minimum..Maximum makes this assignment throw.
 			numObj.Value = iValue;
 			if (cellIsVisible)
@@ -113,8 +113,8 @@ namespace SeldeVel
 		{
 			bool bok = true;
 			numObj.Visible = false;
-			// Only a value changed since Edit is written back. Otherwise the bound data is left
-			// alone.
+			// Written back once the spin box has been loaded or changed; otherwise the bound data
+			// is left alone.
 			if (bEditing)
 			{
 				bEditing = false;

@@ -194,9 +194,17 @@ namespace SeldeVel
 		}
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
-			if(BindingContext[dvMS].Position >= 0)
+			CurrencyManager cm = (CurrencyManager)BindingContext[dvMS];
+			if(cm.Position >= 0)
 			{
-				dvMS[BindingContext[dvMS].Position].Delete();
+				// Unbound meanwhile: under Mono the grid would keep a current row past the end.
+				dgMS.DataSource = null;
+				dvMS[cm.Position].Delete();
+				dgMS.DataSource = dvMS;
+				if(cm.Position >= 0)
+				{
+					dgMS.CurrentRowIndex = cm.Position;
+				}
 			}
 		}
 		private void btnOK_Click(object sender, System.EventArgs e)
