@@ -866,6 +866,8 @@ namespace SeldeVel
 		{
 			decimal rr = calcRatioAll();
 			lblRatioAll.Text = rr.ToString("##0.0");
+			// Mono: a click on an empty grid fails.
+			dgPhase.Enabled = dvPhase.Count > 0;
 		}
 		/// <summary>
 		/// パラメータのチェック
