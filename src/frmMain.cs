@@ -874,6 +874,9 @@ namespace SeldeVel
 		#region 工程
 		private void btnSchedule_Click(object sender, System.EventArgs e)
 		{
+			if(cCom.projRow == null) {
+				return;
+			}
 			using(frmPhase frm = new frmPhase(cCom))
 			{
 				frm.daPhase = daPhase;
@@ -885,6 +888,9 @@ namespace SeldeVel
 		}
 		private void btnEst_Click(object sender, System.EventArgs e)
 		{
+			if(cCom.funcRow == null) {
+				return;
+			}
 			using(frmCharge frm = new frmCharge(cCom))
 			{
 				if(frm.ShowDialog() == DialogResult.OK && cCom.DaUpdate(daCharge, "TCHARGE"))

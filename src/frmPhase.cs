@@ -682,7 +682,8 @@ namespace SeldeVel
 			cmbPhase.DisplayMember = "CPHASE";
 			cmbPhase.ValueMember = "NPHASEID";
 
-			// Unbound while its view gets a table: under Mono the grid would stop following the current row.
+			// Unbound while its view gets a table: under Mono the grid would stop following the
+			// current row.
 			dgPhase.DataSource = null;
 			dvPhase.Table = cCom.dsEst.Tables["TPHASE"];
 			dvPhase.RowFilter = "CPROJID = '"+cCom.projID+"'";
@@ -1030,7 +1031,10 @@ namespace SeldeVel
 					cm.Position = cCom.findDVIndex(dvPhase,"NPHASE",g_nphase);
 				}
 				dgPhase.DataSource = dvPhase;
-				dgPhase.CurrentRowIndex = cm.Position;
+				if(cm.Position>=0)
+				{
+					dgPhase.CurrentRowIndex = cm.Position;
+				}
 			}
 		}
 		/// <summary>
