@@ -44,3 +44,7 @@ INSERT INTO TFP (CPROJID, NFUNCID, NADD, CVALID, CTITLE, NKIND, NCOMPLEX) VALUES
 ('P0001', 3, 1, '0', '在庫ファイル', 2, 1),
 ('P0001', 3, 2, '0', '在庫照会', 5, 2),
 ('P0001', 4, 1, '0', '帳票ファイル', 1, 2);
+
+-- 作成物: プロジェクト登録時にマスタの作成物を登録
+INSERT INTO TOUTPUT (CPROJID, CMFLG, NOUTPUT, CMAKE, CHAVE, CDEMA, CFMT, COUTPUT)
+SELECT 'P0001', '1', NOUTPUT, '0', '0', '0', '0', COUTPUT FROM MOUTPUT;

@@ -151,7 +151,7 @@ namespace SeldeVel.Tests
 			CommCls c;
 			string pri = null, total = null;
 			var f = Open(out c);
-			Sql(c, "INSERT INTO TOUTPUT (CPROJID, CMFLG, NOUTPUT, CMAKE, CHAVE, CDEMA, CFMT, COUTPUT) VALUES ('P0001', '1', 2, '1', '1', '0', '0', '基本設計書')");
+			Sql(c, "UPDATE TOUTPUT SET CMAKE = '1', CHAVE = '1' WHERE CPROJID = 'P0001' AND CMFLG = '1' AND NOUTPUT = 1");
 			f = Reopen(f, out c);
 			OnModal("frmOutput", o => {
 				pri = Fld<NumericUpDown>(o, "numPri").Value.ToString("#,##0");
@@ -164,10 +164,10 @@ namespace SeldeVel.Tests
 				Click(o, "btnOK");
 			});
 			Click(f, "btnOutput");
-			Assert.Equal("100,000", pri);
-			Assert.Equal("150,000", total);
+			Assert.Equal("50,000", pri);
+			Assert.Equal("100,000", total);
 			f = Reopen(f, out c);
-			Assert.Equal(150000, c.calcOutputTotalPri("P0001"));
+			Assert.Equal(100000, c.calcOutputTotalPri("P0001"));
 			f.Close();
 		}
 
