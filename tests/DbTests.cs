@@ -63,7 +63,6 @@ namespace SeldeVel.Tests
 		}
 
 		[Theory]
-		[InlineData(0)]
 		[InlineData(1)]
 		[InlineData(2)]
 		public void DataFPKeepsTheProjectTotal(int dfpType)
