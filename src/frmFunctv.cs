@@ -87,24 +87,12 @@ namespace SeldeVel
 			tvFunc.BeginUpdate();
 			tvFunc.Nodes.Clear();
 			if(g_projID != null) {
-				addNodes(tvFunc.Nodes, "NPFUNCID IS NULL");
+				frmMain.addFuncNodes(tvFunc.Nodes, new DataView(cCom.dsEst.Tables["TFUNCTION"],
+					"CPROJID = '" + g_projID.Replace("'", "''") + "'", "NSORT,NFUNCID", DataViewRowState.CurrentRows), "");
+				tvFunc.SelectedNode = frmMain.fndNode(tvFunc.Nodes, cCom.funcID, true);
 			}
 			tvFunc.ExpandAll();
 			tvFunc.EndUpdate();
-		}
-
-		private void addNodes(TreeNodeCollection nodes, string filter)
-		{
-			DataView dv = new DataView(cCom.dsEst.Tables["TFUNCTION"],
-				"CPROJID = '" + g_projID.Replace("'", "''") + "' AND " + filter, "NSORT,NFUNCID", DataViewRowState.CurrentRows);
-			foreach(DataRowView r in dv) {
-				TreeNode nd = nodes.Add(r["CSFUNC"].ToString());
-				nd.Tag = r["NFUNCID"].ToString();
-				if(r["NFUNCID"].ToString() == cCom.funcID) {
-					tvFunc.SelectedNode = nd;
-				}
-				addNodes(nd.Nodes, "NPFUNCID = " + nd.Tag);
-			}
 		}
 
 		//選んだ機能をメイン画面で選択する

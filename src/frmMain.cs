@@ -450,24 +450,24 @@ namespace SeldeVel
 				TreeNode nd = tvProj.Nodes.Add(pid + " " + dvProj[i]["CPROJNAME"]);
 				nd.Tag = pid;
 				dv.RowFilter = "CPROJID = '" + pid.Replace("'", "''") + "'";
-				addFuncNodes(nd, dv, "");
+				addFuncNodes(nd.Nodes, dv, "");
 			}
 			tvProj.EndUpdate();
 			g_btvstart = false;
 		}
 		//親機能の下に子機能のノードを加える
-		private void addFuncNodes(TreeNode nd, DataView dv, string pfid)
+		internal static void addFuncNodes(TreeNodeCollection nds, DataView dv, string pfid)
 		{
 			for(int i = 0; i < dv.Count; i++) {
 				if(dv[i]["NPFUNCID"].ToString() == pfid) {
-					TreeNode cnd = nd.Nodes.Add(dv[i]["CSFUNC"].ToString());
+					TreeNode cnd = nds.Add(dv[i]["CSFUNC"].ToString());
 					cnd.Tag = dv[i]["NFUNCID"].ToString();
-					addFuncNodes(cnd, dv, (string)cnd.Tag);
+					addFuncNodes(cnd.Nodes, dv, (string)cnd.Tag);
 				}
 			}
 		}
 		//ノードを探す
-		private TreeNode fndNode(TreeNodeCollection nds, string tag, bool bdeep)
+		internal static TreeNode fndNode(TreeNodeCollection nds, string tag, bool bdeep)
 		{
 			foreach(TreeNode nd in nds) {
 				TreeNode r = (string)nd.Tag == tag ? nd : (bdeep ? fndNode(nd.Nodes, tag, true) : null);
