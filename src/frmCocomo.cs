@@ -525,6 +525,8 @@ namespace SeldeVel
 			cm_c = (CurrencyManager)this.BindingContext[dvCost];
 			cm_c.CurrentChanged += new System.EventHandler(this.cm_c_CurrentChanged);
 
+			dgScale.DataSource = null;
+			dgCost.DataSource = null;
 			dvScale.Table = cCom.dsEst.Tables["TCOCOMO"];
 			// Function ID "0" selects the project-level rows. NDKIND 1 marks scale factors and 2
 			// marks cost factors. Both views share one TCOCOMO table.
@@ -535,6 +537,8 @@ namespace SeldeVel
 			dvCost.Table  = cCom.dsEst.Tables["TCOCOMO"];
 			dvCost.RowFilter = "CPROJID = '" + cCom.projID +"' AND NFUNCID = " + g_funcID + " AND NDKIND = 2";
 			dvCost.Sort = "NDRIVER";
+			dgScale.DataSource = dvScale;
+			dgCost.DataSource = dvCost;
 
 			dvMCocomo.Table = cCom.dsEst.Tables["MCOCOMO"];
 			dvMCocomo.Sort = "NDRANK";

@@ -284,7 +284,6 @@ namespace SeldeVel
 			// dgMemb
 			// 
 			this.dgMemb.CaptionVisible = false;
-			this.dgMemb.DataSource = this.dvMemb;
 			this.dgMemb.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgMemb.Name = "dgMemb";
 			this.dgMemb.ReadOnly = true;
@@ -433,6 +432,7 @@ namespace SeldeVel
 			dvMemb.Table = cCom.dsEst.Tables["TMEMBER"];
 			dvMemb.RowFilter = "CPROJID = '" + cCom.projID + "'";
 			dvMemb.Sort = "NSORT, CUSERID";
+			dgMemb.DataSource = dvMemb;
 			cm = (CurrencyManager)this.BindingContext[dvMemb];
 			cm.CurrentChanged += new EventHandler(cm_CurrentChanged);
 			cm_CurrentChanged(null, null);

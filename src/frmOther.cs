@@ -209,7 +209,6 @@ namespace SeldeVel
 			// dgOther
 			// 
 			this.dgOther.CaptionVisible = false;
-			this.dgOther.DataSource = this.dvOther;
 			this.dgOther.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgOther.Name = "dgOther";
 			this.dgOther.ReadOnly = true;
@@ -340,6 +339,7 @@ namespace SeldeVel
 			dvOther.Table = cCom.dsEst.Tables["TOTHERITEM"];
 			dvOther.RowFilter = "CPROJID = '" + cCom.projID + "' AND CKIND = '" + p_mode.ToString() + "'";
 			dvOther.Sort = "NSORT, NADD";
+			dgOther.DataSource = dvOther;
 			cm = (CurrencyManager)this.BindingContext[dvOther];
 			cm.CurrentChanged += new EventHandler(cm_CurrentChanged);
 			cm_CurrentChanged(null, null);

@@ -230,7 +230,6 @@ namespace SeldeVel
 			// dgOutput
 			// 
 			this.dgOutput.CaptionVisible = false;
-			this.dgOutput.DataSource = this.dvOutput;
 			this.dgOutput.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgOutput.Name = "dgOutput";
 			this.dgOutput.ReadOnly = true;
@@ -370,6 +369,7 @@ namespace SeldeVel
 			dvOutput.Table = cCom.dsEst.Tables["TOUTPUT"];
 			dvOutput.RowFilter = "CPROJID = '" + cCom.projID + "'";
 			dvOutput.Sort = "CMFLG DESC, NOUTPUT";
+			dgOutput.DataSource = dvOutput;
 			cm = (CurrencyManager)this.BindingContext[dvOutput];
 			cm.CurrentChanged += new EventHandler(cm_CurrentChanged);
 			cm_CurrentChanged(null, null);

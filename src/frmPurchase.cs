@@ -892,9 +892,11 @@ namespace SeldeVel
 			this.dvTmp.Table = this.cCom.dsEst.Tables["MPURCHASE"];
 
 			// テーブル作成
+			this.dgPurchase.DataSource = null;
 			this.dvPurchase.Table = this.cCom.dsEst.Tables["TPURCHASE"];
 			this.dvPurchase.RowFilter = "CPROJID = '" + this.cCom.projID + "'";
 			this.dvPurchase.Sort = "CPROJID, NBUY DESC, NKIND, NPURPRI DESC, NADD";   // 台数分を連続で表示するためNADD
+			this.dgPurchase.DataSource = this.dvPurchase;
 
 			// データ取得
 			this.chgPurchase();

@@ -243,5 +243,75 @@ namespace SeldeVel.Tests
 			Assert.Equal(1, n);
 			f.Close();
 		}
+
+		[Fact]
+		public void ClickedRowIsUpdatedAndTheFirstDeleted()
+		{
+			CommCls c;
+			var f = Open(out c);
+			Sql(c, "INSERT INTO TMEMBER VALUES ('P0001', 'sato', 2, 2, 0, 5000, 100, 10), ('P0001', 'suzuki', 3, 3, 0, 4000, 50, 10);"
+				+ " INSERT INTO TOTHERITEM VALUES ('P0001', '0', 1, 1, '交通費', 30000, NULL), ('P0001', '0', 2, 2, '宿泊費', 20000, NULL);"
+				+ " INSERT INTO TOUTPUT (CPROJID, CMFLG, NOUTPUT, COUTPUT, NPRI) VALUES ('P0001', '0', 1, '議事録', 10000), ('P0001', '0', 2, '操作説明書', 50000)");
+			f = Reopen(f, out c);
+			OnModal("frmMember", m => {
+				TestGrid.ClickRow(Fld<DataGrid>(m, "dgMemb"), 1);
+				Fld<NumericUpDown>(m, "numOccu").Value = 60;
+				Click(m, "btnUpdate");
+				TestGrid.ClickRow(Fld<DataGrid>(m, "dgMemb"), 0);
+				Click(m, "btnDelete");
+				Click(m, "btnOK");
+			});
+			Click(f, "btnMember");
+			OnModal("frmPrjBase", p => {
+				OnModal("frmOther", o => {
+					TestGrid.ClickRow(Fld<DataGrid>(o, "dgOther"), 1);
+					Fld<NumericUpDown>(o, "numPrice").Value = 25000;
+					Click(o, "btnUpdate");
+					TestGrid.ClickRow(Fld<DataGrid>(o, "dgOther"), 0);
+					Click(o, "btnDelete");
+					Click(o, "btnOK");
+				});
+				Link(p, "llblOtherPri");
+				Click(p, "btnOK");
+			});
+			Click(f, "btnProjBase");
+			//作成物はマスタの5行の後に自社の行
+			OnModal("frmOutput", o => {
+				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 6);
+				Fld<NumericUpDown>(o, "numPri").Value = 60000;
+				Click(o, "btnUpdate");
+				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 5);
+				Click(o, "btnDelete");
+				Click(o, "btnOK");
+			});
+			Click(f, "btnOutput");
+			Assert.Equal("suzuki 60", Sql(c, "SELECT GROUP_CONCAT(CUSERID, ' ', NOCCU) FROM TMEMBER WHERE CPROJID = 'P0001'"));
+			Assert.Equal("宿泊費 25000", Sql(c, "SELECT GROUP_CONCAT(CTITLE, ' ', ROUND(NPRICE)) FROM TOTHERITEM WHERE CPROJID = 'P0001'"));
+			Assert.Equal("操作説明書 60000", Sql(c, "SELECT GROUP_CONCAT(COUTPUT, ' ', ROUND(NPRI)) FROM TOUTPUT WHERE CPROJID = 'P0001' AND CMFLG = '0'"));
+			f.Close();
+		}
+
+		[Fact]
+		public void PurchaseDeletesThePickedRow()
+		{
+			CommCls c;
+			var f = Open(out c);
+			Sql(c, "INSERT INTO TPURCHASE VALUES ('P0001', 1, 1, 'サーバ', 1, 300000, 1, 0, 300000, 360000, 0, 360000, NULL),"
+				+ " ('P0001', 2, 1, 'ケーブル', 0, 1000, 5, 0, 5000, NULL, NULL, NULL, NULL)");
+			f = Reopen(f, out c);
+			OnModal("frmPurchase", p => {
+				TestGrid.ClickRow(Fld<DataGrid>(p, "dgPurchase"), 1);
+				Click(p, "btnDelete");
+				//追加した行をそのまま削除
+				Fld<ComboBox>(p, "cmbPurchase").Text = "マウス";
+				Fld<NumericUpDown>(p, "numPurOne").Value = 2000;
+				Click(p, "btnInsert");
+				Click(p, "btnDelete");
+				Click(p, "btnOK");
+			});
+			Click(f, "btnPurchase");
+			Assert.Equal("サーバ", Sql(c, "SELECT GROUP_CONCAT(CPURCHASE) FROM TPURCHASE WHERE CPROJID = 'P0001'"));
+			f.Close();
+		}
 	}
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -31,6 +33,18 @@ namespace SeldeVel.Tests
 				if (p.ExitCode != 0)
 					throw new Exception("db/setup.sh --reset failed (" + p.ExitCode + ")");
 			}
+		}
+	}
+
+	static class TestGrid
+	{
+		// A left click on the first cell of a grid row, as a user clicks it.
+		public static void ClickRow(DataGrid g, int row)
+		{
+			var r = g.GetCellBounds(row, 0);
+			var a = new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0);
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { a });
 		}
 	}
 }
