@@ -574,6 +574,8 @@ namespace SeldeVel
 			}
 			else {
 				dv.RowFilter += " AND NFUNCID IN (" + (cCom.funcSum ? subFuncIDs(cCom.funcID) : cCom.funcID) + ")";
+				//保留の機能は選択中の機能のときだけ数える(calcTotalLocと同じ)
+				dv.RowFilter += " AND (CVALID = '0' OR NFUNCID = " + cCom.funcID + ")";
 			}
 			cCom.calcTotals(dv, cCom.projRow == null ? CommCls.CAL_FUNC & ~CommCls.CAL_ON_DFP : CommCls.CAL_FUNC);
 			lblUFP.Text = cCom.UFP.ToString("#,##0");
@@ -683,7 +685,8 @@ namespace SeldeVel
 				r["NDISCOUNT"] = CommCls.ToDouble(r["NDISCOUNT"]);
 				r["NTOTAL"] = pri;
 				r["NPRICE"] = pri - CommCls.ToDouble(r["NDISCOUNT"]);
-				r["NLOCSUM"] = CommCls.ToLong(dsEst1.TFUNCTION.Compute("sum(NLOC)", dv.RowFilter + " AND NFUNCID IN (" + subFuncIDs(r["NFUNCID"].ToString()) + ")"));
+				r["NLOCSUM"] = CommCls.ToLong(dsEst1.TFUNCTION.Compute("sum(NLOC)", dv.RowFilter + " AND NFUNCID IN (" + subFuncIDs(r["NFUNCID"].ToString()) + ")"
+					+ " AND (CVALID = '0' OR NFUNCID = " + r["NFUNCID"] + ")"));
 			}
 			cCom.DaUpdate(daFunc, "TFUNCTION");
 			dispFigures();
@@ -758,6 +761,7 @@ namespace SeldeVel
 				string fid = cCom.funcID;
 				if(mode == 1) {
 					fid = frm.funcid;
+					cCom.ReLoadTable(daCocomo, "TCOCOMO");
 				}
 				else if(mode == 3) {
 					fid = cCom.funcID = null;

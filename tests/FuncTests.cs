@@ -138,6 +138,20 @@ namespace SeldeVel.Tests
 		}
 
 		[Fact]
+		public void NewFunctionHoursUseItsCocomoDrivers()
+		{
+			Modal<frmFuncBase>(f => {
+				F<TextBox>(f, "txtFName").Text = "FTCOCOMO";
+				F<NumericUpDown>(f, "numLoc").Value = 1200;
+				Click(f, "btnOK");
+			});
+			Click(m, "btnNew");
+			string hours = F<Label>(m, "lblCcm").Text;
+			F<MenuItem>(m, "mnFileReload").PerformClick();
+			Assert.Equal(F<Label>(m, "lblCcm").Text, hours);
+		}
+
+		[Fact]
 		public void EmptyNameRefused()
 		{
 			object n = Db("SELECT COUNT(*) FROM TFUNCTION");
@@ -302,12 +316,17 @@ namespace SeldeVel.Tests
 				cmb.SelectedIndex = 0;
 				rank = cmb.Text;
 				Click(f, "btnUpdate");
+				//コスト要因の3行目 CPLX を選んで「非常に高い」に
+				TestGrid.ClickRow(F<DataGrid>(f, "dgCost"), 2);
+				cmb.SelectedIndex = 4;
+				Click(f, "btnUpdate");
 				Click(f, "btnOK");
 			});
 			Call(m, "btnCocomo_Click");
 			string w = " FROM TCOCOMO WHERE CPROJID = 'P0001' AND NFUNCID = " + id;
 			Assert.Equal(Convert.ToInt64(Db("SELECT COUNT(*) FROM MCOCOMO WHERE CDEF = '1'")), Convert.ToInt64(Db("SELECT COUNT(*)" + w)));
 			Assert.Equal(1, Convert.ToInt32(Db("SELECT NDRANK" + w + " AND NDKIND = 1 AND NDRIVER = 1")));
+			Assert.Equal(5, Convert.ToInt32(Db("SELECT NDRANK" + w + " AND NDKIND = 2 AND NDRIVER = 3")));
 			Assert.Equal("非常に低い", rank);
 			Assert.Equal(rank, c.dsEst.Tables["TCOCOMO"].Select("CPROJID = 'P0001' AND NFUNCID = " + id + " AND NDKIND = 1 AND NDRIVER = 1")[0]["CDRANK"]);
 		}

@@ -126,6 +126,26 @@ namespace SeldeVel.Tests
 		}
 
 		[Fact]
+		public void HeldFunctionCountsOnlyWhenSelected()
+		{
+			CommCls c;
+			using(var f = Open(out c)) {
+				Sql(c, "UPDATE TFUNCTION SET CVALID = '1' WHERE CPROJID = 'P0001' AND NFUNCID = 92");
+				c.funcSum = true;
+				Fld<MenuItem>(f, "mnFileReload").PerformClick();
+				f.selProjFunc("P0001", "91");
+				Assert.Equal("3", Txt(f, "lblUFP"));
+				Assert.Equal("0", Txt(f, "lblManHour"));
+				f.selProjFunc("P0001", "92");
+				Assert.Equal("4", Txt(f, "lblUFP"));
+				Assert.Equal("10", Txt(f, "lblManHour"));
+				Fld<MenuItem>(f, "mnFileRec").PerformClick();
+				Assert.Equal(3000, CommCls.ToInt(Sql(c, "SELECT NLOCSUM FROM TFUNCTION WHERE CPROJID = 'P0001' AND NFUNCID = 91")));
+				f.Close();
+			}
+		}
+
+		[Fact]
 		public void ReloadReadsChangesAndKeepsSelection()
 		{
 			CommCls c;
@@ -195,7 +215,7 @@ namespace SeldeVel.Tests
 				f.Close();
 			}
 			Assert.Contains("データベース : " + c.dbVerMajor + "." + c.dbVerMinor, msg);
-			Assert.Contains(typeof(frmMain).Assembly.GetName().Version.ToString(), msg);
+			Assert.Contains("プログラム : 1.0.0.0", msg);
 		}
 
 		[Fact]
