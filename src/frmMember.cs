@@ -514,9 +514,12 @@ namespace SeldeVel
 		{
 			if (chkParam(null))
 			{
+				dgMemb.DataSource = null;
 				DataRowView r = dvMemb.AddNew();
 				r["CPROJID"] = cCom.projID;
 				setDRV(r);
+				dgMemb.DataSource = dvMemb;
+				dgMemb.CurrentRowIndex = cm.Position;
 			}
 		}
 

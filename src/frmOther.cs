@@ -385,11 +385,13 @@ namespace SeldeVel
 			if (chkParam())
 			{
 				int nadd = cCom.getNextNo(dvOther, "NADD");
+				dgOther.DataSource = null;
 				DataRowView r = dvOther.AddNew();
 				r["CPROJID"] = cCom.projID;
 				r["CKIND"] = p_mode.ToString();
 				r["NADD"] = nadd;
 				setDRV(r);
+				dgOther.DataSource = dvOther;
 				cm.Position = cCom.findDVIndex(dvOther, "NADD", nadd);
 			}
 		}

@@ -434,11 +434,13 @@ namespace SeldeVel
 			if (chkParam())
 			{
 				int nout = cCom.getNextNo(dvOutput, "NOUTPUT");
+				dgOutput.DataSource = null;
 				DataRowView r = dvOutput.AddNew();
 				r["CPROJID"] = cCom.projID;
 				r["CMFLG"] = "0";
 				r["NOUTPUT"] = nout;
 				setDRV(r);
+				dgOutput.DataSource = dvOutput;
 				cm.Position = dvOutput.Find(new object[] {"0", nout});
 			}
 		}

@@ -1277,6 +1277,9 @@ namespace SeldeVel
 				// The new row is added to the view before it is filled. setDRV calls EndEdit only
 				// when the uniqueness check passes; otherwise it calls CancelEdit, which discards
 				// the pending row.
+				// The grid is unbound meanwhile: under Mono a grid bound to an empty view would
+				// stop following the current row.
+				this.dgPurchase.DataSource = null;
 				r = this.dvPurchase.AddNew();
 
 				if (this.setDRV(r, nadd))
@@ -1286,6 +1289,8 @@ namespace SeldeVel
 					this.cm.Position = this.cCom.findDVIndex(this.dvPurchase, "NADD", nadd);
 					this.calcTotal();
 				}
+				this.dgPurchase.DataSource = this.dvPurchase;
+				if (this.cm.Position >= 0)	this.dgPurchase.CurrentRowIndex = this.cm.Position;
 
 				this.bNoGet = false;
 

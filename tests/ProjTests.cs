@@ -249,9 +249,7 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			var f = Open(out c);
-			Sql(c, "INSERT INTO TMEMBER VALUES ('P0001', 'sato', 2, 2, 0, 5000, 100, 10), ('P0001', 'suzuki', 3, 3, 0, 4000, 50, 10);"
-				+ " INSERT INTO TOTHERITEM VALUES ('P0001', '0', 1, 1, '交通費', 30000, NULL), ('P0001', '0', 2, 2, '宿泊費', 20000, NULL);"
-				+ " INSERT INTO TOUTPUT (CPROJID, CMFLG, NOUTPUT, COUTPUT, NPRI) VALUES ('P0001', '0', 1, '議事録', 10000), ('P0001', '0', 2, '操作説明書', 50000)");
+			Sql(c, "INSERT INTO TMEMBER VALUES ('P0001', 'sato', 2, 2, 0, 5000, 100, 10), ('P0001', 'suzuki', 3, 3, 0, 4000, 50, 10)");
 			f = Reopen(f, out c);
 			OnModal("frmMember", m => {
 				TestGrid.ClickRow(Fld<DataGrid>(m, "dgMemb"), 1);
@@ -262,8 +260,13 @@ namespace SeldeVel.Tests
 				Click(m, "btnOK");
 			});
 			Click(f, "btnMember");
+			//その他請求は空の一覧に2行追加してから
 			OnModal("frmPrjBase", p => {
 				OnModal("frmOther", o => {
+					foreach(string t in new[] { "交通費", "宿泊費" }) {
+						Fld<TextBox>(o, "txtTitle").Text = t;
+						Click(o, "btnInsert");
+					}
 					TestGrid.ClickRow(Fld<DataGrid>(o, "dgOther"), 1);
 					Fld<NumericUpDown>(o, "numPrice").Value = 25000;
 					Click(o, "btnUpdate");
@@ -275,8 +278,12 @@ namespace SeldeVel.Tests
 				Click(p, "btnOK");
 			});
 			Click(f, "btnProjBase");
-			//作成物はマスタの5行の後に自社の行
+			//作成物はマスタの5行の後に追加した2行
 			OnModal("frmOutput", o => {
+				foreach(string t in new[] { "議事録", "操作説明書" }) {
+					Fld<TextBox>(o, "txtOutput").Text = t;
+					Click(o, "btnInsert");
+				}
 				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 6);
 				Fld<NumericUpDown>(o, "numPri").Value = 60000;
 				Click(o, "btnUpdate");
@@ -296,16 +303,22 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			var f = Open(out c);
-			Sql(c, "INSERT INTO TPURCHASE VALUES ('P0001', 1, 1, 'サーバ', 1, 300000, 1, 0, 300000, 360000, 0, 360000, NULL),"
-				+ " ('P0001', 2, 1, 'ケーブル', 0, 1000, 5, 0, 5000, NULL, NULL, NULL, NULL)");
-			f = Reopen(f, out c);
+			//空の一覧に3行追加し、最後の行をそのまま削除
+			OnModal("frmPurchase", p => {
+				foreach(string t in new[] { "サーバ", "ケーブル", "マウス" }) {
+					Fld<ComboBox>(p, "cmbPurchase").Text = t;
+					Fld<CheckBox>(p, "ckBuy").Checked = t != "サーバ";
+					Fld<NumericUpDown>(p, "numPurOne").Value = t.Length * 1000;
+					Click(p, "btnInsert");
+				}
+				Click(p, "btnDelete");
+				Click(p, "btnOK");
+			});
+			Click(f, "btnPurchase");
+			Assert.Equal("ケーブル,サーバ", Sql(c, "SELECT GROUP_CONCAT(CPURCHASE ORDER BY CPURCHASE) FROM TPURCHASE WHERE CPROJID = 'P0001'"));
+			//開き直して2行目(ケーブル)を選んで削除
 			OnModal("frmPurchase", p => {
 				TestGrid.ClickRow(Fld<DataGrid>(p, "dgPurchase"), 1);
-				Click(p, "btnDelete");
-				//追加した行をそのまま削除
-				Fld<ComboBox>(p, "cmbPurchase").Text = "マウス";
-				Fld<NumericUpDown>(p, "numPurOne").Value = 2000;
-				Click(p, "btnInsert");
 				Click(p, "btnDelete");
 				Click(p, "btnOK");
 			});
