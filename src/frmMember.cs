@@ -514,6 +514,7 @@ namespace SeldeVel
 		{
 			if (chkParam(null))
 			{
+				// 行の追加・削除ではグリッドを付け直す(Monoでは空のビューや消えた行に留まり、選択に追従しない)
 				dgMemb.DataSource = null;
 				DataRowView r = dvMemb.AddNew();
 				r["CPROJID"] = cCom.projID;
@@ -544,6 +545,9 @@ namespace SeldeVel
 			else
 			{
 				((DataRowView)cm.Current).Delete();
+				dgMemb.DataSource = null;
+				dgMemb.DataSource = dvMemb;
+				if (cm.Position >= 0) dgMemb.CurrentRowIndex = cm.Position;
 				lblCost.Text = cCom.calcCost().ToString("#,##0");
 			}
 		}

@@ -385,6 +385,7 @@ namespace SeldeVel
 			if (chkParam())
 			{
 				int nadd = cCom.getNextNo(dvOther, "NADD");
+				// 行の追加・削除ではグリッドを付け直す(Monoでは空のビューや消えた行に留まり、選択に追従しない)
 				dgOther.DataSource = null;
 				DataRowView r = dvOther.AddNew();
 				r["CPROJID"] = cCom.projID;
@@ -417,6 +418,9 @@ namespace SeldeVel
 			else
 			{
 				((DataRowView)cm.Current).Delete();
+				dgOther.DataSource = null;
+				dgOther.DataSource = dvOther;
+				if (cm.Position >= 0) dgOther.CurrentRowIndex = cm.Position;
 				lblTotal.Text = totalPri.ToString("#,##0");
 			}
 		}

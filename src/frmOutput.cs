@@ -434,6 +434,7 @@ namespace SeldeVel
 			if (chkParam())
 			{
 				int nout = cCom.getNextNo(dvOutput, "NOUTPUT");
+				// 行の追加・削除ではグリッドを付け直す(Monoでは空のビューや消えた行に留まり、選択に追従しない)
 				dgOutput.DataSource = null;
 				DataRowView r = dvOutput.AddNew();
 				r["CPROJID"] = cCom.projID;
@@ -462,6 +463,9 @@ namespace SeldeVel
 			if (cm.Position >= 0)
 			{
 				((DataRowView)cm.Current).Delete();
+				dgOutput.DataSource = null;
+				dgOutput.DataSource = dvOutput;
+				if (cm.Position >= 0) dgOutput.CurrentRowIndex = cm.Position;
 				lblTotal.Text = cCom.calcOutputTotalPri(cCom.projID).ToString("#,##0");
 			}
 		}

@@ -1358,6 +1358,10 @@ namespace SeldeVel
 				// The row is deleted by the grid's row index. This relies on the grid showing
 				// dvPurchase in the same order as the view.
 				this.dvPurchase.Delete(this.dgPurchase.CurrentRowIndex);
+				// Rebound: under Mono the grid would stay on the deleted row and fail on the next click.
+				this.dgPurchase.DataSource = null;
+				this.dgPurchase.DataSource = this.dvPurchase;
+				if (this.cm.Position >= 0)	this.dgPurchase.CurrentRowIndex = this.cm.Position;
 				this.calcTotal();
 			}
 		}

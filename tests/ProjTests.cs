@@ -245,7 +245,7 @@ namespace SeldeVel.Tests
 		}
 
 		[Fact]
-		public void ClickedRowIsUpdatedAndTheFirstDeleted()
+		public void ClickedRowIsUpdatedOrDeleted()
 		{
 			CommCls c;
 			var f = Open(out c);
@@ -278,23 +278,24 @@ namespace SeldeVel.Tests
 				Click(p, "btnOK");
 			});
 			Click(f, "btnProjBase");
-			//作成物はマスタの5行の後に追加した2行
+			//作成物はマスタの5行の後に追加した2行(最後の行を削除してから選び直す)
 			OnModal("frmOutput", o => {
 				foreach(string t in new[] { "議事録", "操作説明書" }) {
 					Fld<TextBox>(o, "txtOutput").Text = t;
 					Click(o, "btnInsert");
 				}
-				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 6);
+				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 5);
 				Fld<NumericUpDown>(o, "numPri").Value = 60000;
 				Click(o, "btnUpdate");
-				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 5);
+				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 6);
 				Click(o, "btnDelete");
+				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 5);
 				Click(o, "btnOK");
 			});
 			Click(f, "btnOutput");
 			Assert.Equal("suzuki 60", Sql(c, "SELECT GROUP_CONCAT(CUSERID, ' ', NOCCU) FROM TMEMBER WHERE CPROJID = 'P0001'"));
 			Assert.Equal("宿泊費 25000", Sql(c, "SELECT GROUP_CONCAT(CTITLE, ' ', ROUND(NPRICE)) FROM TOTHERITEM WHERE CPROJID = 'P0001'"));
-			Assert.Equal("操作説明書 60000", Sql(c, "SELECT GROUP_CONCAT(COUTPUT, ' ', ROUND(NPRI)) FROM TOUTPUT WHERE CPROJID = 'P0001' AND CMFLG = '0'"));
+			Assert.Equal("議事録 60000", Sql(c, "SELECT GROUP_CONCAT(COUTPUT, ' ', ROUND(NPRI)) FROM TOUTPUT WHERE CPROJID = 'P0001' AND CMFLG = '0'"));
 			f.Close();
 		}
 
@@ -320,6 +321,7 @@ namespace SeldeVel.Tests
 			OnModal("frmPurchase", p => {
 				TestGrid.ClickRow(Fld<DataGrid>(p, "dgPurchase"), 1);
 				Click(p, "btnDelete");
+				TestGrid.ClickRow(Fld<DataGrid>(p, "dgPurchase"), 0);
 				Click(p, "btnOK");
 			});
 			Click(f, "btnPurchase");
