@@ -244,6 +244,16 @@ namespace SeldeVel.Tests
 			f.Close();
 		}
 
+		//一覧の行 upd を選んで set の変更を更新し、行 del を選んで削除する
+		static void PickUpdateDelete(Form d, string grid, int upd, Action set, int del)
+		{
+			TestGrid.ClickRow(Fld<DataGrid>(d, grid), upd);
+			set();
+			Click(d, "btnUpdate");
+			TestGrid.ClickRow(Fld<DataGrid>(d, grid), del);
+			Click(d, "btnDelete");
+		}
+
 		[Fact]
 		public void ClickedRowIsUpdatedOrDeleted()
 		{
@@ -252,11 +262,7 @@ namespace SeldeVel.Tests
 			Sql(c, "INSERT INTO TMEMBER VALUES ('P0001', 'sato', 2, 2, 0, 5000, 100, 10), ('P0001', 'suzuki', 3, 3, 0, 4000, 50, 10)");
 			f = Reopen(f, out c);
 			OnModal("frmMember", m => {
-				TestGrid.ClickRow(Fld<DataGrid>(m, "dgMemb"), 1);
-				Fld<NumericUpDown>(m, "numOccu").Value = 60;
-				Click(m, "btnUpdate");
-				TestGrid.ClickRow(Fld<DataGrid>(m, "dgMemb"), 0);
-				Click(m, "btnDelete");
+				PickUpdateDelete(m, "dgMemb", 1, () => Fld<NumericUpDown>(m, "numOccu").Value = 60, 0);
 				Click(m, "btnOK");
 			});
 			Click(f, "btnMember");
@@ -267,11 +273,7 @@ namespace SeldeVel.Tests
 						Fld<TextBox>(o, "txtTitle").Text = t;
 						Click(o, "btnInsert");
 					}
-					TestGrid.ClickRow(Fld<DataGrid>(o, "dgOther"), 1);
-					Fld<NumericUpDown>(o, "numPrice").Value = 25000;
-					Click(o, "btnUpdate");
-					TestGrid.ClickRow(Fld<DataGrid>(o, "dgOther"), 0);
-					Click(o, "btnDelete");
+					PickUpdateDelete(o, "dgOther", 1, () => Fld<NumericUpDown>(o, "numPrice").Value = 25000, 0);
 					Click(o, "btnOK");
 				});
 				Link(p, "llblOtherPri");
@@ -284,11 +286,7 @@ namespace SeldeVel.Tests
 					Fld<TextBox>(o, "txtOutput").Text = t;
 					Click(o, "btnInsert");
 				}
-				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 5);
-				Fld<NumericUpDown>(o, "numPri").Value = 60000;
-				Click(o, "btnUpdate");
-				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 6);
-				Click(o, "btnDelete");
+				PickUpdateDelete(o, "dgOutput", 5, () => Fld<NumericUpDown>(o, "numPri").Value = 60000, 6);
 				TestGrid.ClickRow(Fld<DataGrid>(o, "dgOutput"), 5);
 				Click(o, "btnOK");
 			});
