@@ -525,6 +525,8 @@ namespace SeldeVel
 			cm_c = (CurrencyManager)this.BindingContext[dvCost];
 			cm_c.CurrentChanged += new System.EventHandler(this.cm_c_CurrentChanged);
 
+			// The grids are bound after their views get the table; under Mono a grid bound
+			// earlier would not follow a click or the current row.
 			dgScale.DataSource = null;
 			dgCost.DataSource = null;
 			dvScale.Table = cCom.dsEst.Tables["TCOCOMO"];

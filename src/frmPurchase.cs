@@ -891,7 +891,7 @@ namespace SeldeVel
 			cmbPurchase.ValueMember = "NPURCHASE";
 			this.dvTmp.Table = this.cCom.dsEst.Tables["MPURCHASE"];
 
-			// テーブル作成
+			// テーブル作成 (the grid is bound after the view gets the table, as Mono needs)
 			this.dgPurchase.DataSource = null;
 			this.dvPurchase.Table = this.cCom.dsEst.Tables["TPURCHASE"];
 			this.dvPurchase.RowFilter = "CPROJID = '" + this.cCom.projID + "'";
