@@ -2553,6 +2553,16 @@ namespace SeldeVel {
 
 			}
 		}
+		//行の追加・削除の後、グリッドをビューに付け直して現在行に合わせる
+		//(Monoのグリッドは空のビューや消えた行に留まり、付け直すまで現在行に追従しない)
+		public void rebindGrid(System.Windows.Forms.DataGrid dg, DataView dv, CurrencyManager cm)
+		{
+			dg.DataSource = null;
+			dg.DataSource = dv;
+			if(cm.Position >= 0) {
+				dg.CurrentRowIndex = cm.Position;
+			}
+		}
 		#endregion
 
 		#region フォーム処理

@@ -519,8 +519,7 @@ namespace SeldeVel
 				DataRowView r = dvMemb.AddNew();
 				r["CPROJID"] = cCom.projID;
 				setDRV(r);
-				dgMemb.DataSource = dvMemb;
-				dgMemb.CurrentRowIndex = cm.Position;
+				cCom.rebindGrid(dgMemb, dvMemb, cm);
 			}
 		}
 
@@ -545,9 +544,7 @@ namespace SeldeVel
 			else
 			{
 				((DataRowView)cm.Current).Delete();
-				dgMemb.DataSource = null;
-				dgMemb.DataSource = dvMemb;
-				if (cm.Position >= 0) dgMemb.CurrentRowIndex = cm.Position;
+				cCom.rebindGrid(dgMemb, dvMemb, cm);
 				lblCost.Text = cCom.calcCost().ToString("#,##0");
 			}
 		}

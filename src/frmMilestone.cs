@@ -200,11 +200,7 @@ namespace SeldeVel
 				// Unbound meanwhile: under Mono the grid would keep a current row past the end.
 				dgMS.DataSource = null;
 				dvMS[cm.Position].Delete();
-				dgMS.DataSource = dvMS;
-				if(cm.Position >= 0)
-				{
-					dgMS.CurrentRowIndex = cm.Position;
-				}
+				cCom.rebindGrid(dgMS, dvMS, cm);
 			}
 		}
 		private void btnOK_Click(object sender, System.EventArgs e)

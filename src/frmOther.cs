@@ -392,8 +392,8 @@ namespace SeldeVel
 				r["CKIND"] = p_mode.ToString();
 				r["NADD"] = nadd;
 				setDRV(r);
-				dgOther.DataSource = dvOther;
 				cm.Position = cCom.findDVIndex(dvOther, "NADD", nadd);
+				cCom.rebindGrid(dgOther, dvOther, cm);
 			}
 		}
 
@@ -418,9 +418,7 @@ namespace SeldeVel
 			else
 			{
 				((DataRowView)cm.Current).Delete();
-				dgOther.DataSource = null;
-				dgOther.DataSource = dvOther;
-				if (cm.Position >= 0) dgOther.CurrentRowIndex = cm.Position;
+				cCom.rebindGrid(dgOther, dvOther, cm);
 				lblTotal.Text = totalPri.ToString("#,##0");
 			}
 		}

@@ -441,8 +441,8 @@ namespace SeldeVel
 				r["CMFLG"] = "0";
 				r["NOUTPUT"] = nout;
 				setDRV(r);
-				dgOutput.DataSource = dvOutput;
 				cm.Position = dvOutput.Find(new object[] {"0", nout});
+				cCom.rebindGrid(dgOutput, dvOutput, cm);
 			}
 		}
 
@@ -463,9 +463,7 @@ namespace SeldeVel
 			if (cm.Position >= 0)
 			{
 				((DataRowView)cm.Current).Delete();
-				dgOutput.DataSource = null;
-				dgOutput.DataSource = dvOutput;
-				if (cm.Position >= 0) dgOutput.CurrentRowIndex = cm.Position;
+				cCom.rebindGrid(dgOutput, dvOutput, cm);
 				lblTotal.Text = cCom.calcOutputTotalPri(cCom.projID).ToString("#,##0");
 			}
 		}

@@ -1030,11 +1030,7 @@ namespace SeldeVel
 					// again by NPHASE to keep it selected.
 					cm.Position = cCom.findDVIndex(dvPhase,"NPHASE",g_nphase);
 				}
-				dgPhase.DataSource = dvPhase;
-				if(cm.Position>=0)
-				{
-					dgPhase.CurrentRowIndex = cm.Position;
-				}
+				cCom.rebindGrid(dgPhase, dvPhase, cm);
 			}
 		}
 		/// <summary>
@@ -1090,11 +1086,7 @@ namespace SeldeVel
 			dgPhase.DataSource = null;
 			r.Delete();
 			DbUpdate((int)Mode.ctDelete);
-			dgPhase.DataSource = dvPhase;
-			if(cm.Position>=0)
-			{
-				dgPhase.CurrentRowIndex = cm.Position;
-			}
+			cCom.rebindGrid(dgPhase, dvPhase, cm);
 			printRatioAll();
 		}
 		/// <summary>

@@ -1289,8 +1289,7 @@ namespace SeldeVel
 					this.cm.Position = this.cCom.findDVIndex(this.dvPurchase, "NADD", nadd);
 					this.calcTotal();
 				}
-				this.dgPurchase.DataSource = this.dvPurchase;
-				if (this.cm.Position >= 0)	this.dgPurchase.CurrentRowIndex = this.cm.Position;
+				this.cCom.rebindGrid(this.dgPurchase, this.dvPurchase, this.cm);
 
 				this.bNoGet = false;
 
@@ -1359,9 +1358,7 @@ namespace SeldeVel
 				// dvPurchase in the same order as the view.
 				this.dvPurchase.Delete(this.dgPurchase.CurrentRowIndex);
 				// Rebound: under Mono the grid would stay on the deleted row and fail on the next click.
-				this.dgPurchase.DataSource = null;
-				this.dgPurchase.DataSource = this.dvPurchase;
-				if (this.cm.Position >= 0)	this.dgPurchase.CurrentRowIndex = this.cm.Position;
+				this.cCom.rebindGrid(this.dgPurchase, this.dvPurchase, this.cm);
 				this.calcTotal();
 			}
 		}
