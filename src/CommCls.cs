@@ -1256,9 +1256,13 @@ namespace SeldeVel {
 				da.SelectCommand.CommandText += strWhere;
 			}
 			p_loading = true;
-			da.Fill(p_dsEst);
-			da.SelectCommand.CommandText = strSql;
-			p_loading = false;
+			try {
+				da.Fill(p_dsEst);
+			}
+			finally {
+				da.SelectCommand.CommandText = strSql;
+				p_loading = false;
+			}
 		}
 		//keyが指定数以下のデータを全て読みダイナセットを整える
 		//初回 または 大きく２回以上変わったら全て読み直すための処理

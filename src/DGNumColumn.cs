@@ -32,7 +32,7 @@ namespace SeldeVel
  
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, bool alignToRight)
 		{
-			Paint(g, bounds, source, rowNum, Brushes.Black, Brushes.White, alignToRight);
+			Paint(g, bounds, source, rowNum, Brushes.White, Brushes.Black, alignToRight);
 		}
 
 
@@ -113,6 +113,7 @@ namespace SeldeVel
 		{
 			bool bok = true;
 			numObj.Visible = false;
+			numObj.ValueChanged -= new EventHandler(numObj_ValueChanged);
 			// Written back once the spin box has been loaded or changed; otherwise the bound data
 			// is left alone.
 			if (bEditing)
@@ -136,6 +137,7 @@ namespace SeldeVel
         protected override void Abort(int rowNum)
 		{
 			bEditing = false;
+			numObj.Visible = false;
 			numObj.ValueChanged -= new EventHandler(numObj_ValueChanged);
 			Invalidate();
 		}

@@ -41,9 +41,9 @@ namespace SeldeVel
 				cats = str1 + p_delm;
 			if (str2 != null)	{
 				string strcat = str2;
-				if (strcat.IndexOf('"') >= 0 || strcat.IndexOf(",") >= 0 || strcat.IndexOf("\r\n") >= 0) {
+				if (strcat.IndexOf('"') >= 0 || strcat.IndexOf(",") >= 0 || strcat.IndexOf("\n") >= 0) {
 					strcat = strcat.Replace("\"", "\"\"");
-					strcat = strcat.Replace("\r\n", "..");
+					strcat = strcat.Replace("\r\n", "..").Replace("\n", "..");
 					strcat = "\"" + strcat + "\"";
 				}
 				cats += strcat;

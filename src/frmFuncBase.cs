@@ -556,7 +556,7 @@ namespace SeldeVel
 			dvFunc.Table = cCom.dsEst.Tables["TFUNCTION"];
 			// Only the current project's functions are visible. Later filters are added to this
 			// one with AND.
-			dvFunc.RowFilter = "CPROJID = '" + cCom.projID + "'";
+			dvFunc.RowFilter = "CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
 			// 大本の機能IDをここで取得しておく
 			// 画面フォームの動作モードに応じて、タイトルバーやボタンの
 			// 文字列を入こむ
@@ -724,7 +724,7 @@ namespace SeldeVel
 							break;
 						default:	// 変更の場合
 							dvTmp.Table = cCom.dsEst.Tables["TFUNCTION"];
-							dvTmp.RowFilter = "CPROJID = '" + cCom.projID + "' AND NFUNCID = " + cCom.funcID_0;
+							dvTmp.RowFilter = "CPROJID = '" + cCom.projID.Replace("'", "''") + "' AND NFUNCID = " + cCom.funcID_0;
 							dvW = dvTmp[0];
 							break;
 					}			

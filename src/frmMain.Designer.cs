@@ -74,7 +74,7 @@ namespace SeldeVel
             this.sqlInsertCommand4.Parameters.Add(new System.Data.SqlClient.SqlParameter("@NSELONE", System.Data.SqlDbType.Money, 8, "NSELONE"));
             this.sqlInsertCommand4.Parameters.Add(new System.Data.SqlClient.SqlParameter("@NSELDIS", System.Data.SqlDbType.Money, 8, "NSELDIS"));
             this.sqlInsertCommand4.Parameters.Add(new System.Data.SqlClient.SqlParameter("@NSELPRI", System.Data.SqlDbType.Money, 8, "NSELPRI"));
-            this.sqlInsertCommand4.Parameters.Add(new System.Data.SqlClient.SqlParameter("@CMEMO", System.Data.SqlDbType.VarChar, 200, "CMEMO"));
+            this.sqlInsertCommand4.Parameters.Add(new System.Data.SqlClient.SqlParameter("@CMEMO", System.Data.SqlDbType.VarChar, 2147483647, "CMEMO"));
             this.sqlSelectCommand10.CommandText = "SELECT TPURCHASE.CPROJID, TPURCHASE.NADD, TPURCHASE.NKIND, TPURCHASE.CPURCHASE, " +
                 "TPURCHASE.NBUY, TPURCHASE.NPURONE, TPURCHASE.NNUM, TPURCHASE.NPURDIS, TPURCHASE.NPURPRI, " +
                 "TPURCHASE.NSELONE, TPURCHASE.NSELDIS, TPURCHASE.NSELPRI, TPURCHASE.CMEMO, MDIV.CNAME AS CKIND, " +

@@ -350,6 +350,8 @@ namespace SeldeVel
 					// this call.
 					components.Dispose();
 				}
+				Ico_Func_Sum.Dispose();
+				Ico_Func_Single.Dispose();
 			}
 			// Runs on both paths, so the base Form always releases its window handle and controls,
 			// even when disposing is false.

@@ -1552,9 +1552,8 @@ namespace SeldeVel
 		// 受注額のコピー
 		private void btnCopyPri_Click(object sender, System.EventArgs e)
 		{
-			// The total label can be negative, but NumericUpDown throws when Value is below
-			// Minimum, which defaults to 0 here.
-			numPrice.Value = CommCls.ToDecimal(lblTotalPri.Text);
+			// A negative total (discount above the charges) is copied as the minimum, 0.
+			numPrice.Value = Math.Max(numPrice.Minimum, CommCls.ToDecimal(lblTotalPri.Text));
 		}
 
 		// 出費額のコピー

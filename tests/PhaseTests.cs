@@ -207,6 +207,11 @@ namespace SeldeVel.Tests
 			((MenuItem)Fld(m, "mnFileReload")).PerformClick();
 			Assert.Equal("佐藤:20,鈴木:5", string.Join(",", ((DataView)Fld(m, "dvVChargeSum")).Cast<DataRowView>().Select(r => r["CUSERNAME"] + ":" + r["NHOURSUMM"])));
 			When<frmCharge>(f => {
+				// An edit aborted in the grid hides its spin box and keeps the stored hours.
+				var g = (DataGrid)Fld(f, "dgHour");
+				Type(g, 0, 1, "7");
+				g.EndEdit(g.TableStyles[0].GridColumnStyles[1], 0, true);
+				Assert.False(((NumericUpDown)Fld(g.TableStyles[0].GridColumnStyles[1], "numObj")).Visible);
 				DataTable t = ((DataView)Fld(f, "dvHour")).Table;
 				Assert.Equal("8,0;12,5", string.Join(";", t.Rows.Cast<DataRow>().Select(r => r["H0"] + "," + r["H1"])));
 				t.Rows[1]["H1"] = 0;

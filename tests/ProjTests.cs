@@ -84,6 +84,7 @@ namespace SeldeVel.Tests
 		{
 			CommCls c;
 			string size = null, other = null, total = null;
+			decimal negCopy = -1;
 			var f = Open(out c);
 			OnModal("frmPrjBase", p => {
 				size = Fld<Label>(p, "lblPriKind").Text + " " + Fld<Label>(p, "lblTotalLoc").Text + " " + Fld<Label>(p, "lblUFP").Text;
@@ -102,6 +103,10 @@ namespace SeldeVel.Tests
 				});
 				Link(p, "llblOtherCost");
 				other = Fld<Label>(p, "lblOtherPri").Text + " " + Fld<Label>(p, "lblOtherCost").Text;
+				//値引きが請求を上回る合計(負)は 0 でコピーされる
+				Fld<NumericUpDown>(p, "numDiscount").Value = 1000000;
+				Click(p, "btnCopyPri");
+				negCopy = Fld<NumericUpDown>(p, "numPrice").Value;
 				Fld<NumericUpDown>(p, "numDiscount").Value = 10000;
 				total = Fld<Label>(p, "lblTotalPri").Text + " " + Fld<Label>(p, "lblTotalCost").Text;
 				Click(p, "btnCopyPri");
@@ -112,6 +117,7 @@ namespace SeldeVel.Tests
 			Assert.Equal("標準 1,500 28", size);
 			Assert.Equal("30,000 20,000", other);
 			Assert.Equal("120,000 20,000", total);
+			Assert.Equal(0, negCopy);
 			Assert.Equal("120,000", Fld<Label>(f, "lblPrice").Text);
 			f = Reopen(f, out c);
 			Assert.Equal("120,000", Fld<Label>(f, "lblPrice").Text);
