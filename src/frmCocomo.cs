@@ -698,7 +698,7 @@ namespace SeldeVel
 			if (cmbDriver.SelectedIndex >= 0) {
 				// The combo is bound to dvMCocomo, so SelectedIndex addresses the same filtered,
 				// NDRANK-sorted row of the view.
-				System.Data.DataRowView r = (DataRowView)dvMCocomo[cmbDriver.SelectedIndex];
+				System.Data.DataRowView r = dvMCocomo[cmbDriver.SelectedIndex];
 				lblDriver.Text = CommCls.ToDouble(r["NVALUE"]).ToString("#0.00");
 			}
 		}
@@ -787,8 +787,7 @@ namespace SeldeVel
 		private void llblRef_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			using (frmCocomoRef f = new frmCocomoRef(cCom)) {
-				DialogResult r = f.ShowDialog();
-				if (r == DialogResult.OK) {
+				if (f.ShowDialog() == DialogResult.OK) {
 
 					string[] keys = {"NDKIND","NDRIVER"} ; 
                     string[] copycols = {"NDRANK","NDRANK2","NVALUE","NVALUE2","CDRANK"} ; 
@@ -854,8 +853,7 @@ namespace SeldeVel
 			//各要因についてNDRANK2 → NDRANKの変換を行う
 			copyReal();
 
-			// Close raises Closing, where the confirmation can keep the form open. The copied
-			// values remain in the table in that case.
+			// DialogResult is OK, so CanceConfirm in Closing closes without asking.
 			this.Close();
 		}
 
@@ -872,8 +870,7 @@ namespace SeldeVel
 		///-----------------------------------------------------------------------------
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
-			// Only the dialog result changes here. Edits already ended on rows with EndEdit stay
-			// in the dataset.
+			// Close raises Closing, where CanceConfirm offers to discard the changes.
 			this.DialogResult = DialogResult.Cancel;
 			this.Close();
 		}
@@ -890,8 +887,8 @@ namespace SeldeVel
 		///-----------------------------------------------------------------------------
 		private void frmCocomo_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// The close is cancelled when CanceConfirm returns true. This also applies to OK,
-			// Cancel and the window close box.
+			// The close is cancelled when CanceConfirm returns true, which only happens when the
+			// user declines to discard the changes.
 			e.Cancel = cCom.CanceConfirm(this);
 		}
 		#endregion

@@ -176,8 +176,8 @@ namespace SeldeVel
 			} 
 			else 
 			{
-                // Preselects the previously stored reference only when one exists; otherwise the
-                // first sorted entry stays selected.
+                // Preselects the parent function when there is one (NPFUNCID not null); otherwise
+                // the first sorted entry stays selected.
                 if(g_pfuncid!=DBNull.Value)
 				{
                     cmbFunc.SelectedValue=g_pfuncid;

@@ -562,7 +562,7 @@ namespace SeldeVel
 			// 文字列を入こむ
 			switch (g_mode)
 			{
-				case 1:	// 新規
+				case (int)Mode.ctInsert:	// 新規
 					if (cCom.parentfuncID.Length > 0)
 					{
 						sID = cCom.parentfuncID;
@@ -571,12 +571,12 @@ namespace SeldeVel
 					ttFuncBase.SetToolTip(btnOK, "編集した内容で新規に機能を作成します。");
 					llblStep.Visible = false;
 					break;
-				case 2:	// 変更
+				case (int)Mode.ctUpdate:	// 変更
 					sID = cCom.funcID;
 					this.Text = "機能基本情報【編集】";
 					llblStep.Visible = true;
 					break;
-				case 3:	// 削除
+				case (int)Mode.ctDelete:	// 削除
 					sID = cCom.funcID;
 					this.Text = "機能基本情報【削除】";
 					llblStep.Visible = false;
@@ -595,9 +595,9 @@ namespace SeldeVel
 				if (dvFunc.Count > 0)
 				{
 					DataRowView r = dvFunc[0];
-					// In new mode the row found is the parent. Only its status ratings and
-					// language are copied as defaults, not its name, outline or size.
-					if (g_mode != 1)
+					// In new mode the row found is the parent. Only its hold flag, status ratings
+					// and language are copied as defaults, not its name, outline or size.
+					if (g_mode != (int)Mode.ctInsert)
 					{
 						txtFName.Text = r["CSFUNC"].ToString();
 						txtOutline.Text = r["CLFUNC"].ToString();
@@ -621,7 +621,7 @@ namespace SeldeVel
 				cCom.setCmbDef(cmbLang);
 			}
 			// 削除モードなら、各入力欄をdisabledにしておく
-			if (g_mode == 3)
+			if (g_mode == (int)Mode.ctDelete)
 			{
 				txtFName.Enabled = false;
 				txtOutline.Enabled = false;
@@ -696,30 +696,30 @@ namespace SeldeVel
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			int	mLOrder = 0;
+			int	iSort = 0;
 			// Mark the result as No before anything else. btnOK carries DialogResult.OK from the
 			// designer, so without this every click would close the form, even when the check or
 			// the save fails. frmFuncBase_Closing keeps the form open while the result is still
 			// No.
 			DialogResult = DialogResult.No;
-			if (g_mode != 3)
+			if (g_mode != (int)Mode.ctDelete)
 			{
 				if (chkParam())
 				{
 					DataRowView dvW;
 					switch (g_mode)
 					{
-						case 1:		// 新規モードの場合
+						case (int)Mode.ctInsert:		// 新規モードの場合
 							dvW = dvFunc.AddNew();		// 新しい行を追加する
 							// The ID is the project's current MAX(NFUNCID) plus 1, and NSORT is
 							// MAX(NSORT) plus 1. For example, if the maximum ID is 7 the new ID is
-							// 8. For a project with no functions the ID is 1 and mLOrder stays 0,
+							// 8. For a project with no functions the ID is 1 and iSort stays 0,
 							// so NSORT is left unset.
-							dvW["NFUNCID"] = getNextFuncID(ref mLOrder);	// 主キーの再計算（コミット前なので行は入らない）
+							dvW["NFUNCID"] = getNextFuncID(ref iSort);	// 主キーの再計算（コミット前なので行は入らない）
 							p_funcid = dvW["NFUNCID"].ToString();
-							if (mLOrder > 0)
+							if (iSort > 0)
 							{
-								dvW["NSORT"] = mLOrder;
+								dvW["NSORT"] = iSort;
 							}
 							break;
 						default:	// 変更の場合
@@ -748,25 +748,23 @@ namespace SeldeVel
 					{
 						try
 						{
-							string sFilter2 = "CPROJID = '" + cCom.projID.Replace("'", "''")
+							string sFilter = "CPROJID = '" + cCom.projID.Replace("'", "''")
 								+ "' AND NFUNCID = " + cCom.funcID_0;
 							// 工数積み上げ表の行を削除する
 							dvTmp.Table = cCom.dsEst.Tables["TCHARGE"];
 							// The same filter string serves as the DataView filter and as the
 							// WHERE clause of the SQL deletes. The project ID has its quotes
 							// doubled so it works in both.
-							dvTmp.RowFilter = sFilter2;
+							dvTmp.RowFilter = sFilter;
 							cCom.dvDelete(dvTmp);
 							cCom.DaUpdateTrn(p_daCharge, "TCHARGE", cCom.trnObj);
 							// 工数積み上げ表内容を削除する
-							string sSql2 = "delete from TCHARGEMS where " + sFilter2;
-							cCom.RunSQL(sSql2);
+							cCom.RunSQL("delete from TCHARGEMS where " + sFilter);
 							// 見積一時データ結果を削除する
-							sSql2 = "delete from TCOCOMO where " + sFilter2;
-							cCom.RunSQL(sSql2);
+							cCom.RunSQL("delete from TCOCOMO where " + sFilter);
 							// 機能情報テーブルから行を削除する
 							dvTmp.Table = cCom.dsEst.Tables["TFUNCTION"];
-							dvTmp.RowFilter = sFilter2;
+							dvTmp.RowFilter = sFilter;
 							// Keep the row before deleting it, because after Delete the view no
 							// longer lists it and the adapter still needs the row to send the
 							// delete.
@@ -810,7 +808,7 @@ namespace SeldeVel
 		/// <returns>新しい、機能ＩＤ</returns>
 		private int getNextFuncID(ref int isort)
 		{
-			int lRet = 1;
+			int iRet = 1;
 			string sql = "SELECT MAX(NFUNCID) AS NID, MAX(NSORT) AS NSORT2 FROM TFUNCTION";
 			sql += " WHERE CPROJID = '" + cCom.projID.Replace("'", "''") + "'";
 			if (cCom.StartSQL())
@@ -823,7 +821,7 @@ namespace SeldeVel
 					{
 						// isort is written only when a function already exists, so the caller's
 						// starting value of 0 survives for an empty project.
-						lRet = (int)r["NID"] + 1;
+						iRet = (int)r["NID"] + 1;
 						if (r["NSORT2"] == DBNull.Value)
 						{
 							isort = 0;
@@ -842,7 +840,7 @@ namespace SeldeVel
 				// This only reads, so the session ends without a commit.
 				cCom.EndSQL(false);
 			}
-			return lRet;
+			return iRet;
 		}
 
 		/// <summary>
@@ -924,8 +922,7 @@ namespace SeldeVel
 		{
 			using (frmStep frm = new frmStep(cCom, g_locpfp))
 			{
-				DialogResult rDialog = frm.ShowDialog();		// modalで画面を開く
-				if (rDialog == DialogResult.OK)
+				if (frm.ShowDialog() == DialogResult.OK)		// modalで画面を開く
 				{
 					// OKで終わったら結果を取り出して画面にセット
 					numLoc.Value = frm.loc;
@@ -937,8 +934,6 @@ namespace SeldeVel
 		{
 			string sPath;
 			long modsteps;
-			bool isOk;
-			string sMsg;
 			string funcPath = "";
 			sPath = cCom.getCurPath() + "\\cocomo.htm";
 			modsteps = CommCls.ToLong(numLoc.Value);
@@ -952,17 +947,14 @@ namespace SeldeVel
 					funcPath = lblParent.Text +  " - ";
 				}
 				funcPath += txtFName.Text;
-				isOk = cCom.mkCocomoHtml(sPath, modsteps, cCom.projFullName, funcPath);
-				if (!isOk)
+				if (!cCom.mkCocomoHtml(sPath, modsteps, cCom.projFullName, funcPath))
 				{
-					sMsg = "COCOMO試算結果ファイルの作成に失敗しました。";
-					cCom.MsgBoxSysErr(sMsg, null);
+					cCom.MsgBoxSysErr("COCOMO試算結果ファイルの作成に失敗しました。", null);
 					return;
 				}
 				if (!cCom.startIE("file://" + sPath))
 				{
-					sMsg = "ＩＥの起動に失敗しました。";
-					cCom.MsgBoxSysErr(sMsg, null);
+					cCom.MsgBoxSysErr("ＩＥの起動に失敗しました。", null);
 					return;
 				}
 			}

@@ -10,11 +10,10 @@ namespace SeldeVel
 	public partial class frmMain : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Adapter update and delete commands match every original column value, so a row changed
-		/// elsewhere fails to save.
+		/// Adapters for customers, groups, MDIV, members, outputs, phases, milestones and purchase masters.
 		/// </summary>
 		private void InitializeComponentPart3()
-		{ // 少し長いので、ここに追加
+		{
 			this.label8.TextAlign = ContentAlignment.TopRight; this.label8.Visible = false;
 			this.label34.Location = new System.Drawing.Point(137, 19);
 			this.label34.Name = "label34";
@@ -503,6 +502,6 @@ namespace SeldeVel
 			this.sqlUpdateCommand6.Parameters.Add(new System.Data.SqlClient.SqlParameter("@CPURCHASE", System.Data.SqlDbType.VarChar, 100, "CPURCHASE"));
 			this.sqlUpdateCommand6.Parameters.Add(new System.Data.SqlClient.SqlParameter("@NPURONE", System.Data.SqlDbType.Money, 8, "NPURONE"));
 			this.sqlUpdateCommand6.Parameters.Add(new System.Data.SqlClient.SqlParameter("@NSELONE", System.Data.SqlDbType.Money, 8, "NSELONE"));
-		} // InitializeComponentPart3
+		}
 	}
 }

@@ -288,13 +288,13 @@ namespace SeldeVel
 		/// </summary>
 		private bool g_btvstart;															//tvProj イベント発生抑止フラグ
 		/// <summary>
-		/// Starts false in the constructor. While it is set, work that would clear the tree should
-		/// be skipped, so a clear that is already running is not started a second time.
+		/// Set while ldData reloads all data; tvProj_AfterSelect and cm_CurrentChanged do nothing
+		/// while it is set.
 		/// </summary>
 		private bool g_bClearing;														//ツリービュークリア抑止フラグ
 		/// <summary>
-		/// Loaded once in the constructor and kept for the whole life of the form, so tree nodes
-		/// can share one icon rather than each loading its own.
+		/// Loaded once in the constructor; shown on the spFuncSum status panel for the sum or single
+		/// mode.
 		/// </summary>
 		private System.Drawing.Icon Ico_Func_Sum;								//ファンクションイメージ(集約)
 		private System.Drawing.Icon Ico_Func_Single;							//ファンクションイメージ(単体)
@@ -341,8 +341,6 @@ namespace SeldeVel
 			// already have been finalized.
 			if( disposing )
 			{
-				// components stays null when the designer adds nothing to it that needs disposal,
-				// so the check avoids a NullReferenceException.
 				if (components != null) 
 				{
 					// Disposes every component the designer registered in this container. Objects
@@ -728,24 +726,24 @@ namespace SeldeVel
 			}
 			string pfid = cCom.parentfuncID;
 			cCom.parentfuncID = CommCls.ToStr(cCom.funcID);
-			if(!showFuncBase(1)) {
+			if(!showFuncBase((int)Mode.ctInsert)) {
 				cCom.parentfuncID = pfid;
 			}
 		}
 		//機能の編集
 		private void btnBase_Click(object sender, System.EventArgs e)
 		{
-			showFuncBase(2);
+			showFuncBase((int)Mode.ctUpdate);
 		}
 		//機能の削除
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
-			showFuncBase(3);
+			showFuncBase((int)Mode.ctDelete);
 		}
 		//frmFuncBaseを開き、OKならツリーと表示をやり直す
 		private bool showFuncBase(int mode)
 		{
-			if(mode != 1) {
+			if(mode != (int)Mode.ctInsert) {
 				if(cCom.funcRow == null) {
 					return false;
 				}
@@ -761,11 +759,11 @@ namespace SeldeVel
 					return false;
 				}
 				string fid = cCom.funcID;
-				if(mode == 1) {
+				if(mode == (int)Mode.ctInsert) {
 					fid = frm.funcid;
 					cCom.ReLoadTable(daCocomo, "TCOCOMO");
 				}
-				else if(mode == 3) {
+				else if(mode == (int)Mode.ctDelete) {
 					fid = cCom.funcID = null;
 					cCom.ReLoadTable(daCocomo, "TCOCOMO");
 				}
