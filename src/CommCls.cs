@@ -47,7 +47,7 @@ namespace SeldeVel {
 		public const int CAL_ON_DFP		= (1 << 12);
 
 		public const int CAL_FUNC		= CAL_FP | CAL_LOC | CAL_CCM | CAL_LNG | CAL_ON_DFP;
-		public const int CAL_PROJ		= 15;
+		public const int CAL_PROJ		= CAL_FP | CAL_FP_A;
 		#endregion
 
 		#region アプリケーションで使用するレジストリのキーと名前
@@ -253,8 +253,7 @@ namespace SeldeVel {
 			for(int i = 0; i < dv.Count; i++) {
 				DataRowView drow = dv[i];
 
-				int iTmp = ToInt(drow["NCONFKEY"]);
-				switch(iTmp) {
+				switch(ToInt(drow["NCONFKEY"])) {
 					case((int)dmConf.v_major):
 						p_vmajor = ToInt(drow["NINT"]);
 						break;
@@ -632,10 +631,10 @@ namespace SeldeVel {
 				ret = 0;
 			}
 			else {
-				double obj = 0;
-				if(o.GetType() == obj.GetType()) {
-					obj = (double)o;
-					ret = ToLong( obj.ToString("0"));
+				double d = 0;
+				if(o.GetType() == d.GetType()) {
+					d = (double)o;
+					ret = ToLong( d.ToString("0"));
 				}
 				else {
 					ret = ToLong(o.ToString());
@@ -1993,7 +1992,7 @@ namespace SeldeVel {
 		public long calcCost(DataView dvMemb)
 		{
 			int i;
-			long j,lpcost, lrcost=0;
+			long j, lrcost=0;
 			for(i = 0; i < dvMemb.Count; i++) {
 				int bhour;
 				DataRowView dr = dvMemb[i];
@@ -2008,9 +2007,8 @@ namespace SeldeVel {
 				j += (int)dr["NFIXCOST"];
 				lrcost += j;
 			}
-			lpcost = lrcost;
-			p_p_totalCost = lpcost;
-			return lpcost;
+			p_p_totalCost = lrcost;
+			return lrcost;
 		}
 		#endregion
 		#endregion
@@ -2163,8 +2161,7 @@ namespace SeldeVel {
 			double ccmScale,ccmCost;
 			ccmScale = calcCocomoScale(p_dsEst.Tables["TCOCOMO"], fid);
 			ccmCost = calcCocomoCost(p_dsEst.Tables["TCOCOMO"], fid);
-			double dret = calcCocomo(ccmScale,ccmCost,loc);
-			return dret;
+			return calcCocomo(ccmScale,ccmCost,loc);
 		}
 		//選択プロジェクト又は機能郡の種々の単価合計を計算
 		//dvを元にして合計する
@@ -2232,12 +2229,10 @@ namespace SeldeVel {
 					dTotalLocHour += dLocHour;
 				}
 				if(IsA(cflg, CAL_CCM)) {
-					double tmphour;
-					long llocsum = ToLong(rf["NLOC"]);
+					long lloc = ToLong(rf["NLOC"]);
 					if(!BandB(p_b_funcSum, p_b_ccmsumloc)){
-						tmphour = calcCcmHour(strFid, llocsum);
-						dCCMHour += tmphour;
-						if(llocsum < 2000 && llocsum != 0) {
+						dCCMHour += calcCcmHour(strFid, lloc);
+						if(lloc < 2000 && lloc != 0) {
 							//警告フラグを立てる
 							if(rf["NFUNCID"].ToString() == p_funcID) {
 								p_ccmWarn = 2;
@@ -2250,7 +2245,7 @@ namespace SeldeVel {
 						}
 					}
 					else {
-						lLocSum += llocsum;
+						lLocSum += lloc;
 					}
 				}
 			}
@@ -2364,8 +2359,7 @@ namespace SeldeVel {
 			if(dv.Count > 0) {
 				fppri=ToDouble(dv[0]["NFPPRI"]);
 			}
-			double pri = dFp * fppri;
-			return pri;
+			return dFp * fppri;
 		}
 		//FP調整値の計算
 		//ファンクションIDをキーに合計点を計算
@@ -2391,8 +2385,7 @@ namespace SeldeVel {
 			dbuff = dbuff + "'" + funcid.Replace("'", "''") + "',";
 			dbuff = dbuff + dfpType.ToString() + ",";
 			dbuff = dbuff + CommCls.BtoC(bValid) + ")";
-			double ret = ToDouble(RunScalar(dbuff));
-			return ret;
+			return ToDouble(RunScalar(dbuff));
 		}
 		//LNG時間の計算
 		//VLNGHOURテーブル参照
@@ -2452,8 +2445,8 @@ namespace SeldeVel {
 		{
 			double dret;
 
-			double litre = loc / 1000.0;
-			double scaleval = Math.Pow(litre, scale);
+			double dKLoc = loc / 1000.0;
+			double scaleval = Math.Pow(dKLoc, scale);
 			dret = 2.94 * scaleval * cost * p_HofMonth;
 
 			return dret;

@@ -53,8 +53,7 @@ namespace SeldeVel
 				iValue = int.Parse(obj.ToString());
 			}
 			g.FillRectangle(backBrush, bounds);
-            g.DrawString(iValue.ToString(), DataGridTableStyle.DataGrid.Font, foreBrush, (RectangleF)new Rectangle(
-			bounds.X, bounds.Y, bounds.Width, bounds.Height));
+            g.DrawString(iValue.ToString(), DataGridTableStyle.DataGrid.Font, foreBrush, bounds);
 		}
 
 
