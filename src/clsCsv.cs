@@ -89,9 +89,6 @@ namespace SeldeVel
 			string strAlr, strAlrChg;
 
 			//チャージ、ＦＬ、人員データ取得
-			DataView dvCharge = new DataView(cCom.dsEst.Tables["TCHARGE"]);
-			dvCharge.RowFilter = "CPROJID = '" + p_projid + "'";
-			dvCharge.Sort = "NFUNCID,NHOUR,CUSERID";
 			DataView dvFunc = new DataView(cCom.dsEst.Tables["TFUNCTION"]);
 			dvFunc.RowFilter = "CPROJID = '" + p_projid + "' AND NPFUNCID is NULL";
 			dvFunc.Sort = "NSORT,NFUNCID";
@@ -175,7 +172,7 @@ namespace SeldeVel
 
 						strAlr = "";
 						strAlrChg = "";
-						nid = mkOneFuncCSV2(nid, ph, dvFunc[j], dvMemb, 2, ref strAlr, ref strAlrChg);
+						nid = mkOneFuncPhaseCSV(nid, ph, dvFunc[j], dvMemb, 2, ref strAlr, ref strAlrChg);
 						strFuncRow += strAlr;
 						strChargeRow += strAlrChg;
 					}
@@ -203,8 +200,8 @@ namespace SeldeVel
 			bool gyo1st = false;
 			int i, j;
 			long lsum;
-			double dpph, dprog;
-			long lsums;
+			double dpph, dunits;
+			long lmax;
 			string strCats="", strFit;
 			DataRowView rCharge;
 
@@ -236,7 +233,7 @@ namespace SeldeVel
 			strFuncRow = strFuncRow + strCats + "\r\n";
 
 			if (! gyo1st) {
-				lsum = lsums = 0;
+				lsum = lmax = 0;
 				bool bfirst = true;
 				for (i = 0; i < dvPh.Count; i++)
 				{
@@ -254,8 +251,8 @@ namespace SeldeVel
 						id++;
 						strCats = catStr(strCats, id.ToString());
 						strCats = catStr(strCats, rCharge["CPHASE"].ToString());
-						lsums = CommCls.ToInt(dvCharge[0]["NHOUR"]);
-						dpph = CommCls.ToDouble((object) lsums);
+						lmax = CommCls.ToInt(dvCharge[0]["NHOUR"]);
+						dpph = CommCls.ToDouble(lmax);
 						dpph /= 8;
 						strCats = catStr(strCats, dpph.ToString());
 						lsum = calcSum(dvCharge, "NHOUR");
@@ -278,14 +275,14 @@ namespace SeldeVel
 							rCharge = dvCharge[j];
 							strCats = catStr(strCats, id.ToString());
 							strCats = catStr(strCats, getMembId(dvMemb, rCharge["CUSERID"].ToString()).ToString());
-							strCats = catStr(strCats, CommCls.ToStr(((object) rCharge["NHOUR"])));
-							strCats = catStr(strCats, CommCls.ToStr(((object) rCharge["NHUSE"])));
-							if (lsums > 0) {
-								dprog = CommCls.ToDouble((object) rCharge["NHOUR"]) / lsums;
+							strCats = catStr(strCats, CommCls.ToStr(rCharge["NHOUR"]));
+							strCats = catStr(strCats, CommCls.ToStr(rCharge["NHUSE"]));
+							if (lmax > 0) {
+								dunits = CommCls.ToDouble(rCharge["NHOUR"]) / lmax;
 							} else {
-								dprog = 0;
+								dunits = 0;
 							}
-							strCats = catStr(strCats, dprog.ToString("#0%"));
+							strCats = catStr(strCats, dunits.ToString("#0%"));
 							strChargeRow = strChargeRow + strCats + "\r\n";
 						}
 					}
@@ -299,14 +296,14 @@ namespace SeldeVel
 			return id;
 		}
 
-		private int mkOneFuncCSV2(int id, int nphase, DataRowView rfunc, DataView dvMemb, int depth,
+		private int mkOneFuncPhaseCSV(int id, int nphase, DataRowView rfunc, DataView dvMemb, int depth,
 			ref string strFuncRow, ref string strChargeRow)
 		{
 			bool gyo1st = false;
 			int i, j;
 			long lsum;
-			double dpph, dprog;
-			long lsums;
+			double dpph, dunits;
+			long lmax;
 			string strCats="", strFit;
 			DataRowView rCharge;
 
@@ -321,7 +318,7 @@ namespace SeldeVel
 			dvFunc.Sort = "NSORT,NFUNCID";
 
 			if(chkValidFunc(fid,nphase)==true){
-				lsum = lsums = 0;
+				lsum = lmax = 0;
 				{
 					strFit = "CPROJID = '" + p_projid + "'";
 					strFit = strFit + " AND NFUNCID = " + fid.ToString();
@@ -338,8 +335,8 @@ namespace SeldeVel
 							strCats = catStr(strCats, "0");
 							strCats = catStr(strCats, "0");
 						} else {
-							lsums = CommCls.ToInt(dvCharge[0]["NHOUR"]);
-							dpph = CommCls.ToDouble((object) lsums);
+							lmax = CommCls.ToInt(dvCharge[0]["NHOUR"]);
+							dpph = CommCls.ToDouble(lmax);
 							dpph /= 8;
 							strCats = catStr(strCats, dpph.ToString());
 							lsum = calcSum(dvCharge, "NHOUR");
@@ -359,14 +356,14 @@ namespace SeldeVel
 								rCharge = dvCharge[j];
 								strCats = catStr(strCats, id.ToString());
 								strCats = catStr(strCats, getMembId(dvMemb, rCharge["CUSERID"].ToString()).ToString());
-								strCats = catStr(strCats, CommCls.ToStr(((object) rCharge["NHOUR"])));
-								strCats = catStr(strCats, CommCls.ToStr(((object) rCharge["NHUSE"])));
-								if (lsums > 0) {
-									dprog = CommCls.ToDouble((object) rCharge["NHOUR"]) / lsums;
+								strCats = catStr(strCats, CommCls.ToStr(rCharge["NHOUR"]));
+								strCats = catStr(strCats, CommCls.ToStr(rCharge["NHUSE"]));
+								if (lmax > 0) {
+									dunits = CommCls.ToDouble(rCharge["NHOUR"]) / lmax;
 								} else {
-									dprog = 0;
+									dunits = 0;
 								}
-								strCats = catStr(strCats, dprog.ToString("#0%"));
+								strCats = catStr(strCats, dunits.ToString("#0%"));
 								strChargeRow = strChargeRow + strCats + "\r\n";
 							}
 						}
@@ -389,7 +386,7 @@ namespace SeldeVel
 				for (i=0; i < dvFunc.Count; i++)
 				{
 					rfunc = dvFunc[i] ;
-					id = mkOneFuncCSV2(id, nphase, rfunc, dvMemb, depth+1, ref strFuncRow, ref strChargeRow);
+					id = mkOneFuncPhaseCSV(id, nphase, rfunc, dvMemb, depth+1, ref strFuncRow, ref strChargeRow);
 				}
 			}
 			return id;

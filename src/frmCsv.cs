@@ -257,28 +257,27 @@ namespace SeldeVel
 			if(chkParam()) 
 			{
 				DialogResult res;
-				string strSvFile="txt";
+				string strExt="txt";
 
 				string strFnc="";
 				string strMemb="";
 				string strChg="";
 
-				// p_sep is 1 for tab with a .txt default and 2 for comma with a .csv default;
-				// callers read it through sep.
+				// p_sep is 1 for tab with a .txt default and 2 for comma with a .csv default.
 				if(rbTab.Checked) 
 				{
 					p_sep=1;
-					strSvFile="txt";
+					strExt="txt";
 				} 
 				else 
 				{
 					p_sep=2;
-					strSvFile="csv";
+					strExt="csv";
 				}
 				p_head=ckHead.Checked;
 
 				res=DialogResult.OK;
-				dlgSvFile.DefaultExt=strSvFile;
+				dlgSvFile.DefaultExt=strExt;
 
 				// One save dialog per checked target, in task, member, assignment order;
 				// cancelling any one skips the remaining dialogs and all writing.
@@ -286,7 +285,7 @@ namespace SeldeVel
 				{
 					// Suggested name is project ID plus target suffix, e.g. project "P01" with
 					// comma separator gives "P01_TASK.csv".
-					dlgSvFile.FileName=cCom.projID + "_TASK." + strSvFile;
+					dlgSvFile.FileName=cCom.projID + "_TASK." + strExt;
 					dlgSvFile.Title="機能・工程（タスク）の出力ファイル指定";
 					res = dlgSvFile.ShowDialog();
 					if(res == DialogResult.OK) 
@@ -296,7 +295,7 @@ namespace SeldeVel
 				}
 				if(res == DialogResult.OK && ckMemb.Checked) 
 				{
-					dlgSvFile.FileName=cCom.projID + "_RESOURCE." + strSvFile;
+					dlgSvFile.FileName=cCom.projID + "_RESOURCE." + strExt;
 					dlgSvFile.Title="作業メンバ（リソース）の出力ファイル指定";
 					res = dlgSvFile.ShowDialog();
 					if(res == DialogResult.OK) 
@@ -306,7 +305,7 @@ namespace SeldeVel
 				}
 				if(res == DialogResult.OK && ckCharge.Checked) 
 				{
-					dlgSvFile.FileName=cCom.projID + "_ASSIGNMENT." + strSvFile;
+					dlgSvFile.FileName=cCom.projID + "_ASSIGNMENT." + strExt;
 					dlgSvFile.Title="担当（割り当て）の出力ファイル指定";
 					res = dlgSvFile.ShowDialog();
 					if(res == DialogResult.OK) 
