@@ -773,7 +773,7 @@ namespace SeldeVel
 				r = dvPrjHst.AddNew();
 				r["CPROJID"] = cCom.projID;
 				r["NKIND"] = kind;
-				r["NADD"] = (int)1;
+				r["NADD"] = 1;
 				r["DDATE"] = val.Date;
 				r.EndEdit();
 			}
@@ -865,8 +865,7 @@ namespace SeldeVel
 		/// </summary>
 		private void printRatioAll()
 		{
-			decimal rr = calcRatioAll();
-			lblRatioAll.Text = rr.ToString("##0.0");
+			lblRatioAll.Text = calcRatioAll().ToString("##0.0");
 			// Mono: a click on an empty grid fails.
 			dgPhase.Enabled = dvPhase.Count > 0;
 		}
@@ -934,11 +933,11 @@ namespace SeldeVel
 				r["DDATEE"] = dtpDateE.Value.Date;
 				r["NRATIO"] = numRatio.Value;
 				r["CRATIO"] = CommCls.BtoC(ckRatio.Checked);
-				// The name must be unique within the project; the second key set (project, NPHASE)
-				// identifies the row itself.
-				string[] key={"CPROJID","CPHASE"};
-				string[] un={"CPROJID","NPHASE"};
-				if(cCom.chkUnique(dvPhase, r, key, un,
+				// A name already used in the project is kept only if the user confirms it; the key
+				// set (project, NPHASE) identifies the row itself.
+				string[] chkClms={"CPROJID","CPHASE"};
+				string[] keyClms={"CPROJID","NPHASE"};
+				if(cCom.chkUnique(dvPhase, r, chkClms, keyClms,
 					"同名の工程が既に登録されています。"))
 				{
 					r.EndEdit();
@@ -950,7 +949,7 @@ namespace SeldeVel
 			{
 				cCom.MsgBoxSysErr("行の編集に失敗しました。", null, e);
 			}
-			// Any failure, including a duplicate name, cancels the edit, so a row added in
+			// Any failure, including a duplicate name the user declined, cancels the edit, so a row added in
 			// btnInsert_Click is discarded instead of being left half-filled.
 			if(res==false)
 			{
@@ -1012,8 +1011,7 @@ namespace SeldeVel
 			if(chkParam())
 			{
 				int phase;
-				// The next NPHASE is taken after AddNew so the numbering already counts the
-				// pending row in the view. The grid is unbound meanwhile (Mono, as in Load).
+				// The grid is unbound meanwhile (Mono, as in Load).
 				dgPhase.DataSource = null;
 				DataRowView r = dvPhase.AddNew();
 				phase = cCom.getNextNo(dvPhase,"NPHASE");
@@ -1079,8 +1077,8 @@ namespace SeldeVel
 				return;
 			}
 			// Outputs that point to the phase are unlinked by setting NPHASE to null, not removed,
-			// and its milestones are deleted; this must happen before the phase row is deleted so
-			// the update order in DbUpdate saves them first.
+			// and its milestones are deleted; this must happen before DbUpdate, which saves TOUTPUT
+			// and TMILESTONE before TPHASE.
 			delRelation(phase);
 			// Unbound meanwhile: under Mono the grid would keep a current row past the end.
 			dgPhase.DataSource = null;
@@ -1118,11 +1116,9 @@ namespace SeldeVel
 			{
 				dv1.RowFilter = "CPROJID = '"+cCom.projID+"'";
 				dv1.Sort = "NPHASE";
-				DataRowView[] rows;
 				// FindRows relies on the sort set on NPHASE; the key matches the single sort
 				// column.
-				rows = dv1.FindRows(nphase);
-				foreach(DataRowView r in rows)
+				foreach(DataRowView r in dv1.FindRows(nphase))
 				{
 					r["NPHASE"] = System.DBNull.Value;
 					r.EndEdit();
@@ -1145,11 +1141,9 @@ namespace SeldeVel
 				cCom.MsgBoxInfo("工程が選択されていません。",null);
 				return;
 			}
-			DialogResult ans;
 			using(frmMilestone frm = new frmMilestone(g_nphase, cCom))
 			{
-				ans = frm.ShowDialog();
-				if(ans == DialogResult.OK)
+				if(frm.ShowDialog() == DialogResult.OK)
 				{
 					// The milestone dialog's edits are saved on OK with a plain adapter update,
 					// outside the transaction used by DbUpdate.
@@ -1169,11 +1163,9 @@ namespace SeldeVel
 				cCom.MsgBoxInfo("工程が選択されていません。",null);
 				return;
 			}
-			DialogResult ans;
 			using(frmPhaseOP frm = new frmPhaseOP(cCom, g_nphase))
 			{
-				ans = frm.ShowDialog();
-				if(ans == DialogResult.OK)
+				if(frm.ShowDialog() == DialogResult.OK)
 				{
 					cCom.DaUpdate(p_daOutput, "TOUTPUT");
 				}
@@ -1195,11 +1187,9 @@ namespace SeldeVel
 		/// </summary>
 		private void printDays()
 		{
-			int d;
-			d = cCom.termDays(dtpDateS.Value.Date, dtpDateE.Value.Date);
 			// The count comes from termDays on the date parts only, for example a start and end on
 			// the same day are passed as equal dates.
-			lblDays.Text = "約"+d.ToString()+"日間";
+			lblDays.Text = "約"+cCom.termDays(dtpDateS.Value.Date, dtpDateE.Value.Date).ToString()+"日間";
 		}
 		/// <summary>
 		/// 開始日が変更された場合の処理

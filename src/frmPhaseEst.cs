@@ -219,7 +219,7 @@ using System.Data.SqlClient;
             this.daVPhaseEst.SelectCommand.CommandText += 
                 " where CPROJID = @CPROJID";
             // A null project ID is sent as an empty string rather than a null parameter value.
-            this.daVPhaseEst.SelectCommand.Parameters.AddWithValue("@CPROJID", (object)cCom.projID ?? string.Empty);
+            this.daVPhaseEst.SelectCommand.Parameters.AddWithValue("@CPROJID", cCom.projID ?? string.Empty);
             this.daVPhaseEst.Fill(p_dtPhaseEst);
             int i;
             long totalHour = 0;

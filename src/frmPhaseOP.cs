@@ -188,8 +188,7 @@ using System.Data;
                         ckstate = System.Windows.Forms.CheckState.Unchecked;
                     else
                     {
-                        int nph = (int)dv["NPHASE"];
-                        if (nph == nphase)
+                        if ((int)dv["NPHASE"] == nphase)
                             ckstate = System.Windows.Forms.CheckState.Checked;
                         else
                             ckstate = System.Windows.Forms.CheckState.Indeterminate;
@@ -227,8 +226,8 @@ using System.Data;
             for (i = 0; i < cblOutput.CheckedItems.Count; i++)
             {
                 ItemData item = (ItemData)cblOutput.CheckedItems[i];
-                // Checked items are either unowned or already in this phase; this guard skips any
-                // other owner.
+                // CheckedItems also holds indeterminate items (owned by another phase); this guard
+                // skips them.
                 if (item.data == System.DBNull.Value  ||
                     (int)item.data == nphase)
                     for (j = 0; j < dvOutput.Count; j++)
