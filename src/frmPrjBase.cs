@@ -471,7 +471,7 @@ namespace SeldeVel
             // 
             // label18
             // 
-            this.label18.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label18.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label18.Location = new System.Drawing.Point(228, 175);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(24, 20);
@@ -491,7 +491,7 @@ namespace SeldeVel
             // 
             // numPrice
             // 
-            this.numPrice.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.numPrice.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.numPrice.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.numPrice.Increment = new decimal(new int[] {
             100,
@@ -513,7 +513,7 @@ namespace SeldeVel
             // 
             // label17
             // 
-            this.label17.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label17.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label17.Location = new System.Drawing.Point(7, 175);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(74, 20);
@@ -523,7 +523,7 @@ namespace SeldeVel
             // 
             // label15
             // 
-            this.label15.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label15.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label15.Location = new System.Drawing.Point(228, 149);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(24, 20);
@@ -533,7 +533,7 @@ namespace SeldeVel
             // lblTotalPri
             // 
             this.lblTotalPri.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblTotalPri.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.lblTotalPri.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.lblTotalPri.Location = new System.Drawing.Point(82, 147);
             this.lblTotalPri.Name = "lblTotalPri";
             this.lblTotalPri.Size = new System.Drawing.Size(144, 22);
@@ -734,7 +734,7 @@ namespace SeldeVel
             // 
             // label29
             // 
-            this.label29.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label29.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label29.Location = new System.Drawing.Point(236, 175);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(24, 20);
@@ -743,7 +743,7 @@ namespace SeldeVel
             // 
             // numCost
             // 
-            this.numCost.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.numCost.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.numCost.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.numCost.Increment = new decimal(new int[] {
             100,
@@ -765,7 +765,7 @@ namespace SeldeVel
             // 
             // label30
             // 
-            this.label30.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label30.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label30.Location = new System.Drawing.Point(14, 175);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(74, 20);
@@ -775,7 +775,7 @@ namespace SeldeVel
             // 
             // label27
             // 
-            this.label27.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label27.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label27.Location = new System.Drawing.Point(236, 149);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(24, 20);
@@ -785,7 +785,7 @@ namespace SeldeVel
             // lblTotalCost
             // 
             this.lblTotalCost.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblTotalCost.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.lblTotalCost.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.lblTotalCost.Location = new System.Drawing.Point(90, 147);
             this.lblTotalCost.Name = "lblTotalCost";
             this.lblTotalCost.Size = new System.Drawing.Size(144, 22);
@@ -963,7 +963,7 @@ namespace SeldeVel
             // 
             // label34
             // 
-            this.label34.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label34.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label34.Location = new System.Drawing.Point(436, 20);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(24, 20);
@@ -973,7 +973,7 @@ namespace SeldeVel
             // lblProfitRate
             // 
             this.lblProfitRate.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblProfitRate.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.lblProfitRate.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.lblProfitRate.Location = new System.Drawing.Point(346, 18);
             this.lblProfitRate.Name = "lblProfitRate";
             this.lblProfitRate.Size = new System.Drawing.Size(88, 22);
@@ -983,7 +983,7 @@ namespace SeldeVel
             // 
             // label36
             // 
-            this.label36.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label36.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label36.Location = new System.Drawing.Point(270, 20);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(74, 20);
@@ -993,7 +993,7 @@ namespace SeldeVel
             // 
             // label32
             // 
-            this.label32.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label32.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label32.Location = new System.Drawing.Point(230, 21);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(24, 20);
@@ -1003,7 +1003,7 @@ namespace SeldeVel
             // lblProfit
             // 
             this.lblProfit.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblProfit.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.lblProfit.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.lblProfit.Location = new System.Drawing.Point(84, 19);
             this.lblProfit.Name = "lblProfit";
             this.lblProfit.Size = new System.Drawing.Size(144, 22);
@@ -1014,7 +1014,7 @@ namespace SeldeVel
             // 
             // label31
             // 
-            this.label31.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, ((System.Drawing.GraphicsUnit)(System.Byte.Parse("3"))), ((System.Byte)(128)));
+            this.label31.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)));
             this.label31.Location = new System.Drawing.Point(8, 20);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(74, 20);
@@ -1323,7 +1323,7 @@ namespace SeldeVel
 		private void frmPrjBase_Load(object sender, System.EventArgs e)
 		{
 			double PribaseVal = 0;
-			double TotalFprice = 0;
+			double funcDiscount = 0;
 			double TotalSprice = 0;
 			double funcPri = 0;
 			int priFlg;
@@ -1338,7 +1338,7 @@ namespace SeldeVel
 
 			// 画面値設定
 			cCom.calcFuncTotals(cCom.projID,	// 機能の合計
-				ref funcPri, ref TotalFprice, ref totalHour, ref totalLoc);
+				ref funcPri, ref funcDiscount, ref totalHour, ref totalLoc);
 			cCom.calcPurchase(cCom.projID,		// 購入品の合計
 				ref purOwnCost, ref purCustCost, ref TotalSprice);
 			cCom.calcOtherItem(cCom.projID,	// その他の合計
@@ -1363,7 +1363,7 @@ namespace SeldeVel
 
 			// 利益に関する
 			priFlg = CommCls.ToInt(cCom.projRow["NPRIFLG"]);
-			// NPRIFLG is a bit set: 1 base fee, 2 work fee, 3 purchase sales, 8 extra charges.
+			// NPRIFLG is a bit set: 1 base fee, 2 work fee, 4 purchase sales, 8 extra charges.
 			// btnOK_Click writes the same bits, so both places must change together.
 			ckBasePri.Checked	= CommCls.ItoB(priFlg & 1);
 			ckWorkPri.Checked	= CommCls.ItoB(priFlg & 2);
@@ -1377,16 +1377,16 @@ namespace SeldeVel
 			// sticks.
 			PribaseVal = CommCls.ToDouble(cCom.rdOneClm("MPRIBASE", "NBASE", bPriSQL));
 			if (!CommCls.IsNull(cCom.projRow["NBASE"])) {
-				double tmpD = CommCls.ToDouble(cCom.projRow["NBASE"]);
-				if (PribaseVal != tmpD) {
+				double curBaseVal = CommCls.ToDouble(cCom.projRow["NBASE"]);
+				if (PribaseVal != curBaseVal) {
 					String sBuf;
 					sBuf = "マスタの基本料金が現在の設定値と異なります。\r\n";
-					sBuf += "現在値：" + tmpD.ToString("#,##0円") + "\r\n";
+					sBuf += "現在値：" + curBaseVal.ToString("#,##0円") + "\r\n";
 					sBuf += "マスタ値：" + PribaseVal.ToString("#,##0円") + "\r\n";
 					sBuf += "「はい」を選ぶとマスタ値に変更します。";
 					DialogResult retv = cCom.MsgBoxYN(sBuf, null);
 					if (retv != DialogResult.Yes) {
-						PribaseVal = tmpD;
+						PribaseVal = curBaseVal;
 					}
 				}
 			}
@@ -1400,15 +1400,14 @@ namespace SeldeVel
 				default: strTT = "見積り工数"; break;
 			}
 			strTT = "機能毎の" + strTT + "から算出した請求額の計（" +
-				TotalFprice.ToString("#,##0") + "円の値引き済み）";
+				funcDiscount.ToString("#,##0") + "円の値引き済み）";
 			ttPrjBase.SetToolTip(lblWorkPri, strTT);
 			lblSelPri.Text		= TotalSprice.ToString("#,##0");
 			lblOptPri.Text		= cCom.calcOutputTotalPri(cCom.projID).ToString("#,##0");
 			lblOtherPri.Text	= otherPri.ToString("#,##0");
 			numDiscount.Value	= CommCls.ToDecimal(cCom.projRow["NDISCOUNT"]);
-			// The total must be computed before numPrice is set: numPrice_ValueChanged runs
-			// calcProfit, and the saved order amount then replaces any total the user would
-			// otherwise copy in.
+			// The total is computed here too, because no CheckedChanged or ValueChanged fires when
+			// no box was checked and the stored discount is 0.
 			calcTotalPrice(true);
 			// Setting Value raises ValueChanged, which recalculates profit. A stored value outside
 			// 0..Maximum makes NumericUpDown throw.
@@ -1674,9 +1673,8 @@ namespace SeldeVel
 		// その他追加請求の編集
 		private void llblOtherPri_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			// Mode 0 edits extra charges and mode 1 edits other costs. The same totalPri field is
-			// read in both cases.
-			using (frmOther fC = new frmOther(cCom, 0)) {
+			// The same totalPri property is read for extra charges and for other costs.
+			using (frmOther fC = new frmOther(cCom, (int)mOtherItem.Price)) {
 				fC.ShowDialog();
 				// totalPri is read whatever result the child dialog returns, so a cancelled edit
 				// still refreshes the label from the child's state.
@@ -1689,7 +1687,7 @@ namespace SeldeVel
 		// その他費用の編集
 		private void llblOtherCost_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			using (frmOther fC = new frmOther(cCom, 1)) {
+			using (frmOther fC = new frmOther(cCom, (int)mOtherItem.Cost)) {
 				fC.ShowDialog();
 				lblOtherCost.Text = fC.totalPri.ToString("#,##0");
 				// その他項目の再計算
@@ -1732,10 +1730,9 @@ namespace SeldeVel
 		{
 			using (frmCocomo fC = new frmCocomo(cCom, true,
 				CommCls.ToLong(lblTotalLoc.Text))) {	// 参考計算
-				DialogResult retv = fC.ShowDialog();
 				// Only on OK are the COCOMO factors saved through daCocomo and the reference hours
 				// recomputed with the new factors.
-				if (retv == DialogResult.OK) {	// 更新されていたら画面をやり直し
+				if (fC.ShowDialog() == DialogResult.OK) {	// 更新されていたら画面をやり直し
 					cCom.DaUpdate(cCom.daCocomo, "TCOCOMO");
 					// COCOMOを使用した時間を計算する
 					double funcHour = cCom.calcCcmHour("0", CommCls.ToLong(lblTotalLoc.Text));

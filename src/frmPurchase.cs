@@ -902,7 +902,7 @@ namespace SeldeVel
 			this.chgPurchase();
 			this.calcTotal();
 
-			// bLoaded must become true before getCurDRV runs, or the first row would not be shown.
+			// From here on cm_CurrentChanged loads the current row; the first row is loaded directly.
 			this.bLoaded = true;
 			this.getCurDRV();
 
@@ -1309,8 +1309,8 @@ namespace SeldeVel
 		{
 			if (this.chkParam())
 			{
-				// This is set before the position check so that the getCurDRV call at the end, which
-				// runs on both branches, is guarded the same way while the update is in progress.
+				// This keeps chgPurchase and getDRV from reloading the controls while upMaster and
+				// setDRV change rows. It is cleared before getCurDRV, which then shows the row.
 				this.bNoGet = true;
 
 				if (this.cm.Position < 0)
@@ -1467,15 +1467,15 @@ namespace SeldeVel
 		/* --------------------------------------------------- */
 		private void calcTotal()
 		{
-			double a1 = 0, a2 = 0, a3 = 0;
+			double buyOwn = 0, buyCust = 0, selCust = 0;
 
-			this.cCom.calcPurchase(this.cCom.projID, ref a1, ref a2, ref a3);
+			this.cCom.calcPurchase(this.cCom.projID, ref buyOwn, ref buyCust, ref selCust);
 
 			// The purchase total is the sum of the first two amounts that calcPurchase returns;
 			// the third is the sale total.
-			a1 += a2;
-			this.lblTotalPur.Text = a1.ToString("#,##0");
-			this.lblTotalSel.Text = a3.ToString("#,##0");
+			buyOwn += buyCust;
+			this.lblTotalPur.Text = buyOwn.ToString("#,##0");
+			this.lblTotalSel.Text = selCust.ToString("#,##0");
 		}
 
 		/* --------------------------------------------------- */
