@@ -949,8 +949,8 @@ namespace SeldeVel
 			{
 				cCom.MsgBoxSysErr("行の編集に失敗しました。", null, e);
 			}
-			// Any failure, including a duplicate name the user declined, cancels the edit, so a row added in
-			// btnInsert_Click is discarded instead of being left half-filled.
+			// Any failure, including a duplicate name the user declined, cancels the edit, so a
+			// row added in btnInsert_Click is discarded instead of being left half-filled.
 			if(res==false)
 			{
 				r.CancelEdit();
